@@ -31,4 +31,21 @@ namespace SFC3KPCLib
     public delegate void _DSFC3KPCEvents_ProgressingEventHandler(short ActionType, short Percent, int EnrollNumber);
     [ComVisible(false)]
     public delegate void _DSFC3KPCEvents_OnVoipMessageEventHandler(int dwMessageType, int dwParam1, int dwParam2);
+
+    /// <summary>
+    /// The coclass interface of the terminal control: the default interface _DSFC3KPC plus its
+    /// event source, created as SFC3KPCClass.
+    /// </summary>
+    [ComImport, Guid("D492160F-38DF-4BA1-84AC-DB122CFF30D9"), CoClass(typeof(SFC3KPCClass))]
+    public interface SFC3KPC : _DSFC3KPC, _DSFC3KPCEvents_Event
+    {
+    }
+
+    /// <summary>
+    /// The managed face of the _DSFC3KPCEvents source interface.
+    /// </summary>
+    [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+    public interface _DSFC3KPCEvents_Event
+    {
+    }
 }

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using CommonClass;
+using Dal;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -186,7 +187,7 @@ namespace SelsaVio.DBProcess
                 CommonClass.CommonClass.ConsoleWrite("error:" + ex.Message.ToString());
             }
 
-            CommonClass.TPush_record slog =new TPush_record();
+            TPush_record slog =new TPush_record();
             attlog.DEVID = CommonClass.T11.AsIntegerF(SqliteHelper.DLookup(dbname, "Device", "id", "DevSN=" + attlog.DeviceID.QuotedStr()));
             if(attlog.DEVID >0) slog.DeviceID = attlog.DEVID.ToString();
             else slog.DeviceID = attlog.ID.ToString();
@@ -394,8 +395,8 @@ namespace SelsaVio.DBProcess
             
 
             string[] datarecords = attstr.Split('\n');
-            CommonClass.AttLog attlog = new CommonClass.AttLog();
-            CommonClass.TPush_record slog = new CommonClass.TPush_record();
+            AttLog attlog = new AttLog();
+            TPush_record slog = new TPush_record();
             
             int DEVID = CommonClass.T11.AsIntegerF(SqliteHelper.DLookup(dbname, "Device", "ID", "DevSN=" + CommonClass.T11.QuotedStr(machineSN)));
             int LastAcID = CommonClass.T11.AsIntegerF(SqliteHelper.GetNextID(dbname, "Emp_ACTrans", "Trans_id", ""));

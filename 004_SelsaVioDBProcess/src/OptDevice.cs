@@ -193,7 +193,7 @@ namespace SelsaVio.DBProcess
                 if(device.ID==0)      device.ID =T11.AsIntegerF( SqliteHelper.GetNextID(dbname, "Device", "Id", ""));
                 if(device.TerminalID==0)   device.TerminalID = device.ID;
                 sSql = sSql.Replace("@Id", device.ID.ToString());
-                CommonClass.ConsoleWrite("error:" + T11.QuotedStr(device.DevSN));
+                CommonClass.CommonClass.ConsoleWrite("error:" + T11.QuotedStr(device.DevSN));
                 sSql = sSql.Replace("@DevSN", T11.QuotedStr(device.DevSN));
                 sSql = sSql.Replace("@TransInterval", T11.QuotedStr(device.TransInterval));
                 sSql = sSql.Replace("@TransTimes", T11.QuotedStr(device.TransTimes));
@@ -219,13 +219,13 @@ namespace SelsaVio.DBProcess
                 sSql = sSql.Replace("@Realtime", T11.QuotedStr(device.Realtime));
                 sSql = sSql.Replace("@VendorName", T11.QuotedStr(device.VendorName));
                 iRet = SqliteHelper.Exec_S_Access(dbname, sSql);
-                CommonClass.ConsoleWrite("error:" + sSql.ToString());
+                CommonClass.CommonClass.ConsoleWrite("error:" + sSql.ToString());
             }
 
             catch (Exception ex)
             {
-                CommonClass.ConsoleWrite("error:" + sSql.ToString());
-                CommonClass.ConsoleWrite("error:" + ex.Message.ToString());
+                CommonClass.CommonClass.ConsoleWrite("error:" + sSql.ToString());
+                CommonClass.CommonClass.ConsoleWrite("error:" + ex.Message.ToString());
             }
             return iRet;
         }

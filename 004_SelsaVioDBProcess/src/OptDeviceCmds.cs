@@ -60,7 +60,7 @@ namespace SelsaVio.DBProcess
             catch (System.Exception ex)
             {
                 // Failures are written to the console and swallowed; the caller only sees 0.
-                CommonClass.ConsoleWrite("error:" + ex.Message.ToString());
+                CommonClass.CommonClass.ConsoleWrite("error:" + ex.Message.ToString());
             }
             return 0;
         }
@@ -169,7 +169,7 @@ namespace SelsaVio.DBProcess
 	    					new SQLiteParameter("@DevSN",CommonClass.T11.QuotedStr(DevSN))		
 					};
             List<DeviceCmds> listLogs = new List<DeviceCmds>();
-            string sql = CommonClass.GetSQLFromSQLlite(strSql, parameters);
+            string sql = CommonClass.CommonClass.GetSQLFromSQLlite(strSql, parameters);
             DataTable dt = SqliteHelper.OpenRecordSet(dbname, sql.ToString());
             if (dt != null)
             {
@@ -213,7 +213,7 @@ namespace SelsaVio.DBProcess
                     CommonClass.T11.QuotedStr(arrContent),
                     cmdID.ToString());
                 SqliteHelper.Exec_S_Access(dbname, strSql);
-                CommonClass.SaveToLogFile("", strSql);
+                CommonClass.CommonClass.SaveToLogFile("", strSql);
             }
             else
             {
@@ -244,7 +244,7 @@ namespace SelsaVio.DBProcess
                     cmdText = strSql2 + ";";
                     SqliteHelper.Exec_S_Access(dbname, cmdText);
 
-                    CommonClass.SaveToLogFile("", cmdText);
+                    CommonClass.CommonClass.SaveToLogFile("", cmdText);
                 }
             }
         }
@@ -362,7 +362,7 @@ namespace SelsaVio.DBProcess
                 SqliteHelper.Exec_S_Access(dbname, string.Format("update DeviceCmds set TransTime={0} where ID in ({1})", SqliteHelper.SqlAccessSqlDatetime(dbname, DateTime.Now), cmdids));//指令传送时间
                 // DateTime.Now is read a second time for the log, so the logged timestamp can
                 // differ from the stored one.
-                CommonClass.SaveToLogFile("", string.Format("update DeviceCmds set TransTime={0} where ID in ({1})", SqliteHelper.SqlAccessSqlDatetime(dbname, DateTime.Now), cmdids));
+                CommonClass.CommonClass.SaveToLogFile("", string.Format("update DeviceCmds set TransTime={0} where ID in ({1})", SqliteHelper.SqlAccessSqlDatetime(dbname, DateTime.Now), cmdids));
 
             }
 
@@ -441,7 +441,7 @@ namespace SelsaVio.DBProcess
             if (cmdids.Length > 0)
             {
                 SqliteHelper.Exec_S_Access(dbname, string.Format("update DeviceCmds set TransTime={0} where ID in ({1})", SqliteHelper.SqlAccessSqlDatetime(dbname, DateTime.Now), cmdids));//指令传送时间
-                CommonClass.SaveToLogFile("", string.Format("update DeviceCmds set TransTime={0} where ID in ({1})", SqliteHelper.SqlAccessSqlDatetime(dbname, DateTime.Now), cmdids));
+                CommonClass.CommonClass.SaveToLogFile("", string.Format("update DeviceCmds set TransTime={0} where ID in ({1})", SqliteHelper.SqlAccessSqlDatetime(dbname, DateTime.Now), cmdids));
 
             }
 

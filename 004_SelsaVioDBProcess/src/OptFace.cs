@@ -150,7 +150,7 @@ namespace SelsaVio.DBProcess
              }
              catch (Exception e)
              {
-                  CommonClass.ConsoleWrite("error:" + e.Message.ToString());
+                  CommonClass.CommonClass.ConsoleWrite("error:" + e.Message.ToString());
              }
 
       

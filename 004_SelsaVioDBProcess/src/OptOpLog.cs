@@ -164,7 +164,7 @@ namespace SelsaVio.DBProcess
             }
             catch (System.Exception ex)
             {
-                CommonClass.ConsoleWrite("error:" + ex.Message.ToString());
+                CommonClass.CommonClass.ConsoleWrite("error:" + ex.Message.ToString());
             }
             return 0;
         }

@@ -51,7 +51,7 @@ namespace SelsaVio.DBProcess
             }
             catch (Exception e)
             {
-                CommonClass.ConsoleWrite("error:" + e.Message.ToString());
+                CommonClass.CommonClass.ConsoleWrite("error:" + e.Message.ToString());
             }
 
             

@@ -154,7 +154,7 @@ namespace SelsaVio.DBProcess
                 if (aDBData.dbtype== DBConnType.Access )
             {
                     return @"Provider=Microsoft.Jet.OLEDB.4.0;data source=" + aDBData.Access_DBPath +
-                           ";Jet OLEDB:Database Password=" + CommonClass.AccessPassword + ";";
+                           ";Jet OLEDB:Database Password=" + CommonClass.CommonClass.AccessPassword + ";";
             }
             else if(aDBData.dbtype== DBConnType.SQLServer )
             {
@@ -188,7 +188,7 @@ namespace SelsaVio.DBProcess
     else
             { 
             return @"Provider=Microsoft.Jet.OLEDB.4.0;data source=" + ServerDBPath + serverDBname +
-                   ";Jet OLEDB:Database Password=" + CommonClass.AccessPassword + ";";
+                   ";Jet OLEDB:Database Password=" + CommonClass.CommonClass.AccessPassword + ";";
             }
             return SQL_ConnectionString;
         }
@@ -382,7 +382,7 @@ namespace SelsaVio.DBProcess
             }
             catch (Exception ex)
             {
-                CommonClass.ConsoleWrite("error:" + ex.Message.ToString());
+                CommonClass.CommonClass.ConsoleWrite("error:" + ex.Message.ToString());
             }
 
         }
@@ -681,7 +681,7 @@ namespace SelsaVio.DBProcess
         public static int Exec_S_Access(string dbName, string SQLstr)
         {
             int functionReturnValue;
-            if (CommonClass.gConnRec.Iservermode)
+            if (CommonClass.CommonClass.gConnRec.Iservermode)
             {
                 functionReturnValue = 0;
                 if (Excute_SQL(dbName,SQLstr ))
@@ -915,7 +915,7 @@ namespace SelsaVio.DBProcess
             }
             Device Dev = new Device();
             Dev = OptDevice.Get(dbname, DevSerial.Trim());
-            if (null == Dev)
+            if (null == Dev || Dev.ID == 0)
             {
                 Dev = new Device();
                 Dev.DevSN = DevSerial.Trim();
@@ -1144,7 +1144,7 @@ namespace SelsaVio.DBProcess
             String tmpConn;
             String strConn;
 
-            if (CommonClass.serverRec.ISSerialLimited || CommonClass.serverRec.ISKeyAccess)
+            if (CommonClass.CommonClass.serverRec.ISSerialLimited || CommonClass.CommonClass.serverRec.ISKeyAccess)
             {
 
                 SqliteHelper.Excute_SQL("", sql1);
@@ -1171,7 +1171,7 @@ namespace SelsaVio.DBProcess
                 }
                 LocationIdentifiers = "ISSerialLimited";
             }
-            else if (CommonClass.serverRec.ISClockLimited)
+            else if (CommonClass.CommonClass.serverRec.ISClockLimited)
             {
                 SqliteHelper.Excute_SQL("", sql1);
                 tmpConn = "";
@@ -1298,7 +1298,7 @@ namespace SelsaVio.DBProcess
             ret.DBID = 0;
             if (DevSerial == null  ) DevSerial = "";
   
-            if (CommonClass.serverRec.ISSerialLimited||CommonClass.serverRec.ISKeyAccess)
+            if (CommonClass.CommonClass.serverRec.ISSerialLimited||CommonClass.CommonClass.serverRec.ISKeyAccess)
             {
                 CommonClass.T11.AddToLog("GetDevSerialDBRec:ISSerialLimited", 0);
                 String dbname = "";
@@ -1309,7 +1309,7 @@ namespace SelsaVio.DBProcess
                    List<TClock_record> clocklist = GetSerialLimited(dbname);
                 return GetDBRec(clocklist.Find(t => t.ClockSerial.ToUpper().Trim() == DevSerial.ToUpper().Trim()).DBName);
             }
-            else if (CommonClass.serverRec.ISClockLimited)
+            else if (CommonClass.CommonClass.serverRec.ISClockLimited)
             {
                 CommonClass.T11.AddToLog("GetDevSerialDBRec:ISClockLimited", 0);
                 String dbname = "";
@@ -1321,7 +1321,7 @@ namespace SelsaVio.DBProcess
                 return GetDBRec(clocklist.Find(t => t.ClockSerial.ToUpper().Trim() == DevSerial.ToUpper().Trim()).DBName);
             }
 
-            else if (!CommonClass.gConnRec.Iservermode)
+            else if (!CommonClass.CommonClass.gConnRec.Iservermode)
             {
                 CommonClass.T11.AddToLog("GetDevSerialDBRec:Iservermode1", 0);
                 String dbname = "";
@@ -1414,7 +1414,7 @@ namespace SelsaVio.DBProcess
 
         public static  void checkIfDBSQLExist(String dbname)
         {
-            if (!File.Exists(Environment.CurrentDirectory + "\\pushdb" + dbname.Trim() + ".db"))
+            if (!File.Exists(ConnString(dbname).Substring("Data Source=".Length)))
             {
                 try
                 {
@@ -1430,7 +1430,7 @@ namespace SelsaVio.DBProcess
         public static OleDbConnection getServerDBConnection()
         {
             string strConn = @"Provider=Microsoft.Jet.OLEDB.4.0;data source=" + ServerDBPath +serverDBname+
-         ";Jet OLEDB:Database Password=" + CommonClass.AccessPassword + ";";
+         ";Jet OLEDB:Database Password=" + CommonClass.CommonClass.AccessPassword + ";";
             OleDbConnection dbConn;
            dbConn = new OleDbConnection(strConn);
             try
@@ -1652,9 +1652,9 @@ namespace SelsaVio.DBProcess
             SQL_ConnectionString = IniFileHelper.ReadValue("DBconnection", "strConn", CommonClass.T11.Defaultinipath, "");
 
             SQL_ConnectionString = CommonClass.T11.DecryptStr(SQL_ConnectionString);
-            if (CommonClass.gConnRec.ISAccess)
+            if (CommonClass.CommonClass.gConnRec.ISAccess)
                 SQL_ConnectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;data source=" + IniFileHelper.ReadValue("DBconnection", "DBName", CommonClass.T11.Defaultinipath, "") +
-                ";Jet OLEDB:Database Password=" + CommonClass.AccessPassword + ";";
+                ";Jet OLEDB:Database Password=" + CommonClass.CommonClass.AccessPassword + ";";
             CommonClass.T11.AddToLog("GetConnectionStringFromDefaultINI:connection string loaded", 0);
             return SQL_ConnectionString;
         }
@@ -1670,7 +1670,7 @@ namespace SelsaVio.DBProcess
                 "  [Company] , [ISAccess],[DBName],[ISGroup])  Values ( -2,"
                
                  + "  0, -1,  "
-                   + CommonClass.T11.IIf(CommonClass.gConnRec.fullmode, "-1", "0") + ", 0, "
+                   + CommonClass.T11.IIf(CommonClass.CommonClass.gConnRec.fullmode, "-1", "0") + ", 0, "
                    + "  '', "
                    + "  '', "
                    + "  '', "
@@ -1692,9 +1692,9 @@ namespace SelsaVio.DBProcess
 
 
 
-            if (CommonClass.gConnRec.fullmode && CommonClass.gConnRec.Iservermode)
+            if (CommonClass.CommonClass.gConnRec.fullmode && CommonClass.CommonClass.gConnRec.Iservermode)
             {
-                if (!CommonClass.serverRec.ISKeyAccess && CommonClass.gConnRec.fullmode)
+                if (!CommonClass.CommonClass.serverRec.ISKeyAccess && CommonClass.CommonClass.gConnRec.fullmode)
                     SqliteHelper.Exec_S_Access("Server", "Delete from DBList where DBID=-1");
                 string tmpConn = "";
                 string strConn = GetConnectionStringFromDefaultINI(ref tmpConn);
@@ -1867,7 +1867,7 @@ namespace SelsaVio.DBProcess
         public static string GetCurrentDBName(string DevSerial, string commands)
         {
             CommonClass.T11.AddToLog("GetCurrentDBName", 0);
-            if (CommonClass.serverRec.IsStanaloneServer)
+            if (CommonClass.CommonClass.serverRec.IsStanaloneServer)
             {
 
                 string DBName = GetDevSerialDBRec(DevSerial, commands).DBName;
@@ -2223,7 +2223,7 @@ namespace SelsaVio.DBProcess
 
             if (allcommands != "")
                 SqliteHelper.Exec_S_Access(dbname,allcommands);
-            CommonClass.ConsoleWrite(allcommands);
+            CommonClass.CommonClass.ConsoleWrite(allcommands);
         }
 
         public static SQLiteConnection openDataBase(string dbname)
@@ -2325,7 +2325,7 @@ namespace SelsaVio.DBProcess
                 }
             }
 
-            if (!CommonClass.gConnRec.Iservermode)
+            if (!CommonClass.CommonClass.gConnRec.Iservermode)
             {
                 string[] clearStatements = new string[]
                 {
@@ -2357,7 +2357,7 @@ namespace SelsaVio.DBProcess
 
         public static string ConnString(string dbname)
         {
-            if (CommonClass.gConnRec.fullmode)
+            if (CommonClass.CommonClass.gConnRec.fullmode)
             {
                 string dbConnString = "Data Source=" + Environment.CurrentDirectory + "\\pushdb" + dbname.Trim() + ".db";
                 connString = dbConnString;

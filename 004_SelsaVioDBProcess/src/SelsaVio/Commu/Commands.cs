@@ -352,8 +352,7 @@ namespace SelsaVio.Commu
         /// </summary>
         public static Dictionary<int, string> GetAttLogVerificationList()
         {
-            // Each call builds the whole table again through Add calls, so every key in it must be
-            // distinct for the method to return.
+            // Each call builds the whole table again through Add calls.
             return new Dictionary<int, string>
             {
                 {0,"Vein, face, fingerprint, card, or password (automatically identified)" },
@@ -399,7 +398,7 @@ namespace SelsaVio.Commu
                 {141,"PIN & Password & Finger" },
                 {142,"PIN Finger | Badge Finger" },
                 {143,"PIN | Badge" },
-                {0," Non-validation PIN or Non-validation Badge or  Non-val PIN | Non-val Badge" },
+                {144," Non-validation PIN or Non-validation Badge or  Non-val PIN | Non-val Badge" },
                 {148,"Face" },
                 {149,"Face & Card" },
                 {150,"Face & Pin" },
