@@ -12,6 +12,8 @@ namespace Tests
     public static class Db
     {
         public const string Name = "testdb";
+        /// <summary>The MariaDB database behind Name (DB_NAME); other databases a test makes start with it.</summary>
+        public static readonly string SqlName = Env("DB_NAME", "selsavio");
         static readonly string Host = Env("DB_HOST", "127.0.0.1"), Port = Env("DB_PORT", "3307"),
             User = Env("DB_USER", "selsavio"), Password = Env("DB_PASSWORD", "selsavio");
         static bool ready;
@@ -47,7 +49,7 @@ namespace Tests
             if (ready) return;
             ready = true;
             CommonClass.CommonClass.gConnRec.Iservermode = true;
-            Fresh(Name, "selsavio_test");
+            Fresh(Name, SqlName);
             SqliteHelper.createserverDBOnlyADMSTables(Name);
         }
     }
