@@ -33,7 +33,8 @@ $SUDO mysql --socket="$DATA/sock" -u root -e "CREATE DATABASE IF NOT EXISTS \`$D
 dotnet build SelsaVio.slnx -c Release -v q -nologo
 case "$1" in
   test)
-    RUNNER=$(find ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472 -name xunit.console.exe)
+    PACKAGES=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
+    RUNNER="$PACKAGES/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
     cd tests/bin/Release/net48
     xvfb-run -a mono "$RUNNER" Tests.dll -parallel none ;;
   example)
