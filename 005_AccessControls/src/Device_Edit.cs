@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using System.Reflection;
-using Microsoft.VisualBasic.PowerPacks;
 
 
 using System.Data.SQLite;
