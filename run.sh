@@ -33,10 +33,12 @@ $SUDO mysql --socket="$DATA/sock" -u root -e "CREATE DATABASE IF NOT EXISTS \`$D
 dotnet build SelsaVio.slnx -c Release -v q -nologo
 case "$1" in
   test)
+    # The runner sits beside the tests and runs them in its own AppDomain, so the tests see the
+    # entry assembly and application folder a host program has.
     PACKAGES=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
-    RUNNER="$PACKAGES/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
+    cp -n "$PACKAGES"/xunit.runner.console/2.9.3/tools/net472/* tests/bin/Release/net48/
     cd tests/bin/Release/net48
-    xvfb-run -a mono "$RUNNER" Tests.dll -parallel none ;;
+    xvfb-run -a mono xunit.console.exe Tests.dll -parallel none -noappdomain ;;
   example)
     shift
     cd example/bin/Release/net48

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using SelsaVio.DBProcess;
 using Xunit;
 using CC = CommonClass.CommonClass;
@@ -65,7 +64,7 @@ namespace Tests
         }
 
         [Fact]
-        public void AddUnderscoreBatchStopsAtZKAttlogAndAttLogProcessNeedsAnEntryAssembly()
+        public void AddUnderscoreAndAttLogProcessBatchesStopAtZKAttlog()
         {
             File.Delete(CC.GetoutputFileName("att3"));
             string batch = OptAttLog.Add_(Db.Name, 5, 1, 9, new Dal.TPush_record(), Punch("11\t2024-03-05 08:00:00\t4\t1\t0", "att3"));
@@ -73,11 +72,11 @@ namespace Tests
             Assert.Equal(0, SqliteHelper.Exec_S_Access(Db.Name, batch));   // AttLog insert runs, ZKAttlog is refused
             Assert.Equal(5, Assert.Single(OptAttLog.Get(Db.Name)).ID);
 
-            // AttLogProcess puts its batch file beside Assembly.GetEntryAssembly(), which is null in the
-            // xunit runner's test AppDomain: it stops at its first line, before any punch.
-            Assert.Null(Assembly.GetEntryAssembly());
-            Assert.Throws<NullReferenceException>(() => OptAttLog.AttLogProcess(Db.Name, "12\t2024-03-05 09:00:00\t0\t1\t0\n", "att3"));
-            Assert.Single(Trans("att3"));
+            // An upload is one batch: every punch is logged, but MariaDB refuses the first ZKAttlog
+            // insert, so only the first punch reaches AttLog.
+            OptAttLog.AttLogProcess(Db.Name, "12\t2024-03-05 09:00:00\t0\t1\t0\n\n13\t2024-03-05 09:30:00\t1\t1\t0\n", "att3");
+            Assert.Equal(3, Trans("att3").Length);
+            Assert.Equal(new[] { "12:6", "11:5" }, OptAttLog.Get(Db.Name).Select(a => a.PIN + ":" + a.ID));
         }
 
         [Fact]

@@ -119,36 +119,19 @@ namespace Tests
         [Fact]
         public void DefaultDBSelected()
         {
-            // xunit runs the tests in an AppDomain with no entry assembly (there both give "");
-            // a domain that has run the runner exe has it, as the program's own domain would.
-            var domain = AppDomain.CreateDomain("entry", null, AppDomain.CurrentDomain.SetupInformation);
-            try
-            {
-                domain.ExecuteAssembly(Environment.GetCommandLineArgs()[0], new[] { "-nologo" });
-                domain.SetData("db", Db.Name);
-                domain.DoCallBack(ReadDefaultDB);
-                Assert.Equal("3:" + Db.Name + "|" + Db.Name + "||", domain.GetData("result"));
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
-        }
-
-        static void ReadDefaultDB()
-        {
+            // [RunMode] LastSeletedDB "id:name" in PushGrServerInfo.ini beside the program.
             string file = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location) + @"\" + "PushGrServerInfo.ini";
-            string r;
             try
             {
-                File.WriteAllText(file, "[RunMode]\nLastSeletedDB=3:" + AppDomain.CurrentDomain.GetData("db") + "\n");
-                r = SqliteHelper.GetDefaultDBSelected() + "|" + SqliteHelper.GetDefaultDBSelectedName();
+                File.WriteAllText(file, "[RunMode]\nLastSeletedDB=3:" + Db.Name + "\n");
+                Assert.Equal("3:" + Db.Name, SqliteHelper.GetDefaultDBSelected());
+                Assert.Equal(Db.Name, SqliteHelper.GetDefaultDBSelectedName());
             }
             finally
             {
                 File.Delete(file);
             }
-            AppDomain.CurrentDomain.SetData("result", r + "|" + SqliteHelper.GetDefaultDBSelected() + "|" + SqliteHelper.GetDefaultDBSelectedName());
+            Assert.Equal("", SqliteHelper.GetDefaultDBSelectedName());
         }
     }
 }
