@@ -31,11 +31,35 @@ namespace Example
             });
             CommonClass.CommonClass.gConnRec.Iservermode = true;
             SqliteHelper.createserverDBOnlyADMSTables(DBName);
+            SampleRows();
 
+            string id = args.Length > 1 ? args[1] : "0";
             if (args.Length == 0)
                 DataRound();
+            else if (args[0] == "level")
+                Application.Run(new AccessControls.Acceee_Level_Editor(id));
+            else if (args[0] == "door")
+                Application.Run(new AccessControls.Edit_Door(id, "0"));
+            else if (args[0] == "device")
+                Application.Run(new AccessControls.Device_Edit(null));
             else
                 Console.WriteLine("usage: Example.exe [level ID | door ID | device]");
+        }
+
+        /// <summary>A terminal, a door group, a schedule, a door and an access level for the editors' lists.</summary>
+        static void SampleRows()
+        {
+            string[,] rows =
+            {
+                { "Clocks", "Insert Into Clocks(Clock_ID, Terminal_ID, Clock_Name, Clock_Type, Connection_Type, Config_ID, Settings, Autopoll, Terminal_Type, Parent_ID, parent_device_id, Clock_Serial) Values (1, '1', 'Main gate', 8, 2, 0, '', 0, 8, 0, 0, '" + Serial + "')" },
+                { "doorgroup", "Insert Into doorgroup(Door_Group_id, Group_name, Group_depth, Parent_Id) Values (1, 'Main building', 0, 0)" },
+                { "Schedules", "Insert Into Schedules(Schedule_ID, NM, DSCR, UseHoliday_id) Values (1, 'Office hours', '', 0)" },
+                { "Door", "Insert Into Door(Door_id, Door_name, status_code, Parent_Id, entry_device_id, Door_be_locked_After_auto_Locktimeout, locked) Values (1, 'Front door', '1', 1, '1', 0, 0)" },
+                { "ACess_Level", "Insert Into ACess_Level(Access_Level_ID, Access_Level_Name, DSCR, DEL, Door_IDs, Schedule_IDs) Values (1, 'Staff', 'All staff', 0, '1', '1')" }
+            };
+            for (int i = 0; i < rows.GetLength(0); i++)
+                if (SqliteHelper.DCount(DBName, rows[i, 0]) == 0)
+                    SqliteHelper.Excute_SQL(DBName, rows[i, 1]);
         }
 
         static void DataRound()

@@ -12,8 +12,8 @@ namespace Tests
     public static class Db
     {
         public const string Name = "testdb";
-        /// <summary>The MariaDB database behind Name (DB_NAME); other databases a test makes start with it.</summary>
-        public static readonly string SqlName = Env("DB_NAME", "selsavio");
+        /// <summary>The MariaDB database behind Name (DB_NAME + "_test"); other databases a test makes start with it.</summary>
+        public static readonly string SqlName = Env("DB_NAME", "selsavio") + "_test";
         static readonly string Host = Env("DB_HOST", "127.0.0.1"), Port = Env("DB_PORT", "3307"),
             User = Env("DB_USER", "selsavio"), Password = Env("DB_PASSWORD", "selsavio");
         static bool ready;
