@@ -80,9 +80,10 @@ namespace Tests
             Assert.Equal(",k1,it's|,k2,two", Rows("select ID,workcode,workname from Workcode order by workcode"));
             SqliteHelper.MigrateDBToIntime(Db.Name, null, "OpLog", "DeviceID,OpTime,Operator");
             Assert.Equal("," + Convert.ToDateTime("2024-03-05 08:00:00") + ",op,", Rows("select ID,OpTime,Operator,DeviceID from OpLog"));
-            // A number after the first field is read with GetString, which SQLite refuses: nothing is written.
-            Assert.Throws<InvalidCastException>(() => SqliteHelper.MigrateDBToIntime(Db.Name, null, "OpLog", "Operator,ID"));
-            Assert.Equal(1, Count("OpLog"));
+            // A number after the first field is copied as a number.
+            Sql("delete from OpLog");
+            SqliteHelper.MigrateDBToIntime(Db.Name, null, "OpLog", "Operator,ID");
+            Assert.Equal(SqliteHelper.ExecuteScalar(Db.Name, "select ID from OpLog").ToString() + ",", Rows("select ID,Operator from OpLog"));
         }
 
         [Fact]

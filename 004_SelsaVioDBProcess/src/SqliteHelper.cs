@@ -2189,7 +2189,7 @@ namespace SelsaVio.DBProcess
                                     }
 
                                     commands = commands + "[" + tmpFieldsNames + "]";
-                                    tmpFieldsValues = tmpFieldsValues + sqlite_datareader.GetString(sqlite_datareader.GetOrdinal(tmpFieldsNames));
+                                    tmpFieldsValues = tmpFieldsValues + Convert.ToString(sqlite_datareader.GetValue(sqlite_datareader.GetOrdinal(tmpFieldsNames)), System.Globalization.CultureInfo.InvariantCulture);
 
                                 }
                             }
