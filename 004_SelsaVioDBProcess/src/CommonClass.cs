@@ -44,10 +44,15 @@ namespace CommonClass
         {
             if (file == "")
                 file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log", DateTime.Now.ToString("yyyyMMdd") + ".log");
+            AppendLine(file, DateTimeTostr(DateTime.Now) + " " + text);
+        }
+
+        private static void AppendLine(string file, string line)
+        {
             lock (logLock)
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(file));
-                File.AppendAllText(file, DateTimeTostr(DateTime.Now) + " " + text + Environment.NewLine);
+                File.AppendAllText(file, line + Environment.NewLine);
             }
         }
 
@@ -60,11 +65,7 @@ namespace CommonClass
         /// <summary>Writes one punch as a tab-separated line: device, user, time, status, verify mode, work code.</summary>
         public static void AddToTransLog(string fileName, TPush_record rec)
         {
-            lock (logLock)
-            {
-                Directory.CreateDirectory(Path.GetDirectoryName(fileName));
-                File.AppendAllText(fileName, string.Join("\t", rec.DeviceID, rec.EnrollNumber, rec.AttTime, rec.Status, rec.VerifyMode, rec.WorkCode) + Environment.NewLine);
-            }
+            AppendLine(fileName, string.Join("\t", rec.DeviceID, rec.EnrollNumber, rec.AttTime, rec.Status, rec.VerifyMode, rec.WorkCode));
         }
 
         /// <summary>
