@@ -33,20 +33,26 @@ namespace Tests
         }
 
         [Fact]
-        public void TerminalLineIsStoredReadBackAndLoggedButZKAttlogIsRefused()
+        public void TerminalLineIsStoredInAttLogAndZKAttlogReadBackAndLogged()
         {
             File.Delete(CC.GetoutputFileName("att1"));
             Sql("insert into Device(ID,DevSN,DevName) values (7,'att1','Gate'); insert into UserInfo(ID,PIN,UserName) values (1,'101','Ann')");
 
             AttLog log = Punch("101\t2024-03-05 08:30:09\t1\t15\t6", "att1");
-            Assert.Equal(0, OptAttLog.Add(Db.Name, log));
-            Assert.Contains("zkattlog", CommonClass.T11.ErrorException.ToLower());
+            Assert.Equal(1, OptAttLog.Add(Db.Name, log));
+            Assert.Equal("2024-03-05 08:30:09|att1|101|1|15|6|20240305|83009|101", ZK("where DeviceID='att1'"));
 
             AttLog got = Assert.Single(OptAttLog.Get(Db.Name));
             Assert.Equal(new object[] { 1, "101", new DateTime(2024, 3, 5, 8, 30, 9), "1", "15", "6", "att1", "ann", "gate" },
                 new object[] { got.ID, got.PIN, got.AttTime, got.Status, got.Verify, got.WorkCode, got.DeviceID, got.UserName, got.DeviceName });
             // The log line is named by the serial and carries the Device table's id.
             Assert.Equal(new[] { "7\t101\t2024-03-05 08:30:09\t1\t15\t6" }, Trans("att1"));
+        }
+
+        static string ZK(string where)
+        {
+            return string.Join(",", SqliteHelper.OpenRecordSet(Db.Name, "select AttTime,DeviceID,EnrollNumber,Status,VerifyMode,WorkCode,Log_Date,Log_time,EnrollNumberi from ZKAttlog " + where + " order by AttTime")
+                .Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray)));
         }
 
         [Fact]
@@ -64,19 +70,20 @@ namespace Tests
         }
 
         [Fact]
-        public void AddUnderscoreAndAttLogProcessBatchesStopAtZKAttlog()
+        public void AddUnderscoreAndAttLogProcessStoreEveryPunchOfABatch()
         {
             File.Delete(CC.GetoutputFileName("att3"));
+            Sql("delete from ZKAttlog where DeviceID='att3'");
             string batch = OptAttLog.Add_(Db.Name, 5, 1, 9, new Dal.TPush_record(), Punch("11\t2024-03-05 08:00:00\t4\t1\t0", "att3"));
             Assert.Equal(new[] { "9\t11\t2024-03-05 08:00:00\t4\t1\t0" }, Trans("att3"));
-            Assert.Equal(0, SqliteHelper.Exec_S_Access(Db.Name, batch));   // AttLog insert runs, ZKAttlog is refused
+            Assert.Equal(1, SqliteHelper.Exec_S_Access(Db.Name, batch));
             Assert.Equal(5, Assert.Single(OptAttLog.Get(Db.Name)).ID);
 
-            // An upload is one batch: every punch is logged, but MariaDB refuses the first ZKAttlog
-            // insert, so only the first punch reaches AttLog.
-            OptAttLog.AttLogProcess(Db.Name, "12\t2024-03-05 09:00:00\t0\t1\t0\n\n13\t2024-03-05 09:30:00\t1\t1\t0\n", "att3");
+            // An upload is one batch: every punch is logged and stored; blank and malformed lines are skipped.
+            OptAttLog.AttLogProcess(Db.Name, "12\t2024-03-05 09:00:00\t0\t1\t0\n\nbad\tline\n13\t2024-03-05 09:30:00\t1\t1\t0\n", "att3");
             Assert.Equal(3, Trans("att3").Length);
-            Assert.Equal(new[] { "12:6", "11:5" }, OptAttLog.Get(Db.Name).Select(a => a.PIN + ":" + a.ID));
+            Assert.Equal(new[] { "13:7", "12:6", "11:5" }, OptAttLog.Get(Db.Name).Select(a => a.PIN + ":" + a.ID));
+            Assert.Equal("11,12,13", string.Join(",", ZK("where DeviceID='att3'").Split(',').Select(r => r.Split('|')[2])));
         }
 
         [Fact]
@@ -117,16 +124,14 @@ namespace Tests
             {
                 OptAttLog.Add(Db.Name, Punch("77\t2024-03-05 08:01:02\t0\t1\t0", "att4"));
                 OptAttLog.Add(Db.Name, Punch("77\t2024-03-05 17:00:00\t1\t1\t0", "att4"));
-                // Add_ puts the Emp_ACTrans insert after the ZKAttlog one, so in a batch it is never reached.
-                string batch = OptAttLog.Add_(Db.Name, 9, 9, 4, new Dal.TPush_record(), Punch("77\t2024-03-06 08:00:00\t0\t1\t0", "att4"));
-                Assert.True(batch.IndexOf("[ZKAttlog]") < batch.IndexOf("[Emp_ACTrans]"));
+                SqliteHelper.Exec_S_Access(Db.Name, OptAttLog.Add_(Db.Name, 9, 9, 4, new Dal.TPush_record(), Punch("77\t2024-03-06 08:00:00\t0\t1\t0", "att4")));
             }
             finally
             {
                 CC.EnableTimeAcOnlySync = false;
             }
             var rows = SqliteHelper.OpenRecordSet(Db.Name, "select Emp_id,Trans_date,Trans_id,TransTime,Check_in,Check_out,deviceId from Emp_ACTrans order by Trans_id").Rows;
-            Assert.Equal("500,20240305,1,80102,1,0,4|500,20240305,2,170000,0,1,4",
+            Assert.Equal("500,20240305,1,80102,1,0,4|500,20240305,2,170000,0,1,4|500,20240306,9,80000,1,0,4",
                 string.Join("|", rows.Cast<System.Data.DataRow>().Select(r => string.Join(",", r.ItemArray))));
         }
     }

@@ -78,10 +78,12 @@ namespace Tests
         }
 
         [Fact]
-        public void FixMySQLStatementOnlyOnMySQL()
+        public void FixMySQLStatementQuotesNamesAndTypesOnlyOnMySQL()
         {
-            Assert.Equal("select name, count(id) from daynames where max(x)=1",
+            Assert.Equal("select `name`, count(id) from daynames where max(x)=1",
                 SqliteHelper.FixMySQLStatement(Db.Name, "Select [Name], Count (ID) From dbo.DayName Where Max (X)=1"));
+            Assert.Equal("create table t(`index` integer, `type`integer, t  decimal(19,4))",
+                SqliteHelper.FixMySQLStatement(Db.Name, "Create table t([Index] Integer, [type]Integer, t  Money)"));
             // An unlisted name is Access: CheckIDBType/GetConnectionString only search the list, nothing is opened.
             Assert.Equal("Select [Name]", SqliteHelper.FixMySQLStatement("j4unlisted", "Select [Name]"));
         }

@@ -49,7 +49,7 @@ namespace Tests
         }
 
         [Fact]
-        public void WorkcodesMoveFromSqliteAndTransferClearsUpToTheRefusedSMS()
+        public void WorkcodesMoveFromSqliteAndTransferClearsTheTablesFirst()
         {
             OptWorkcode.ClearAll(Db.Name);
             OptWorkcode.Add(Db.Name, new Workcode { WorkCode = "W1", WorkName = "Site" });
@@ -59,11 +59,10 @@ namespace Tests
             SqliteHelper.MigrateWorkcodeToAccess(Db.Name);
             Assert.Equal(id + ",w1,site", Rows("select ID,workcode,workname from Workcode"));
 
-            // TansferDataBase empties DeviceCmds and OpLog, stops at SMS (refused), so Workcode is
-            // not emptied, then moves the work codes again.
-            Sql("insert into DeviceCmds(ID,DevSN) values (1,'m1'); insert into OpLog(ID) values (1)");
+            // TansferDataBase empties DeviceCmds, OpLog, SMS and Workcode, then moves the work codes again.
+            Sql("insert into DeviceCmds(ID,DevSN) values (1,'m1'); insert into OpLog(ID) values (1); insert into SMS(ID) values (1)");
             SqliteHelper.TansferDataBase(Db.Name);
-            Assert.Equal(new[] { 0, 0, 2 }, new[] { Count("DeviceCmds"), Count("OpLog"), Count("Workcode", "workcode='w1'") });
+            Assert.Equal(new[] { 0, 0, 0, 1 }, new[] { Count("DeviceCmds"), Count("OpLog"), Count("SMS"), Count("Workcode", "workcode='w1'") });
         }
 
         [Fact]

@@ -125,7 +125,7 @@ namespace Tests
         }
 
         [Fact]
-        public void FingerprintsVer9And10OnMariaDbBioDataOnlyOnSqlite()
+        public void FingerprintsVer9And10AndBioDataOnMariaDbAndSqlite()
         {
             Sql("delete from FPVer9; delete from FPVer10");
             Assert.Equal(1, OptFPVer9.AddAccess(Db.Name, new FPVer9 { ID = 1, PIN = "5", FID = "3", Size = 9, Valid = "1", TmpStr = "Nine", Version = "9" }));
@@ -134,14 +134,14 @@ namespace Tests
             Assert.Equal("1|5|3|9|nine|9", string.Join("|", f9.ID, f9.PIN, f9.FID, f9.Size, f9.TmpStr, f9.Version));
             Assert.Equal("ten", Assert.Single(OptFPVer10.Get(Db.Name)).TmpStr);
 
-            // BIODATA is refused on MariaDB: its side of Add does nothing, the SQLite side stores.
+            // Add stores on both sides: a second template for the same PIN and index replaces the first.
             OptBioData.ClearAll(Db.Name);
             OptBioData.Add(Db.Name, new BioData { PIN = "5", Index = 1, Type = "1", TmpStr = "T1", Valid = 1 });
             OptBioData.Add(Db.Name, new BioData { PIN = "5", Index = 1, Type = "1", TmpStr = "T2", Valid = 1 });
             OptBioData.Add(Db.Name, new BioData { PIN = "6", Index = 2, Type = "1", TmpStr = "T3", Valid = 1 });
             Assert.Equal("5:1:T2,6:2:T3", Lite("select group_concat(PIN||':'||[Index]||':'||TmpStr) from (select * from BIODATA order by PIN)"));
-            Assert.Empty(OptBioData.Get(Db.Name));
-            Assert.Equal(0, OptBioData.GetUserBioDataCountFromDB(Db.Name, "5"));
+            Assert.Equal("5:1:t2,6:2:t3", string.Join(",", OptBioData.Get(Db.Name).Select(b => b.PIN + ":" + b.Index + ":" + b.TmpStr)));
+            Assert.Equal(1, OptBioData.GetUserBioDataCountFromDB(Db.Name, "5"));
 
             Assert.Equal(1, OptBioData.Delete(Db.Name, L("05")));
             Assert.Equal("6", Lite("select group_concat(PIN) from BIODATA"));

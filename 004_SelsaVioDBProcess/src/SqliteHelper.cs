@@ -463,9 +463,10 @@ namespace SelsaVio.DBProcess
         {
             if (GetDBRec(DBname).dbtype == DBConnType.MySQL)
             {
-                SQL = SQL.Replace("[", "");
-                SQL = SQL.Replace("]", "");
+                SQL = SQL.Replace("[", "`");
+                SQL = SQL.Replace("]", "`");
                 SQL = SQL.ToLower();
+                SQL = SQL.Replace(" money", " decimal(19,4)");
 
 
                 SQL = SQL.Replace("dbo.dayname", "dbo.daynames");
