@@ -89,10 +89,11 @@ namespace BSDemo
             if (combo.DropDownStyle != ComboBoxStyle.DropDownList) combo.Text = wanted;
         }
 
-        /// <summary>The value (part before ':') of the selected item, or of the text; "" when none.</summary>
+        /// <summary>The value (part before ':') of the selected item, or of the text; "0" when none, as T11.currAsStrF gives for an empty box.</summary>
         public static string listDataSelectedValue(ComboBox combo)
         {
-            return ValuePart(combo.SelectedItem != null ? combo.SelectedItem.ToString() : combo.Text);
+            string value = ValuePart(combo.SelectedItem != null ? combo.SelectedItem.ToString() : combo.Text);
+            return value == "" ? "0" : value;
         }
 
         static string ValuePart(string item)
