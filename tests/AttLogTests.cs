@@ -40,7 +40,7 @@ namespace Tests
 
             AttLog log = Punch("101\t2024-03-05 08:30:09\t1\t15\t6", "att1");
             Assert.Equal(1, OptAttLog.Add(Db.Name, log));
-            Assert.Equal("2024-03-05 08:30:09|att1|101|1|15|6|20240305|83009|101", ZK("where DeviceID='att1'"));
+            Assert.Equal("2024-03-05 08:30:09|att1|101|1|15|6|20240305|83009|101", ZK("AttTime,DeviceID,EnrollNumber,Status,VerifyMode,WorkCode,Log_Date,Log_time,EnrollNumberi", "att1"));
 
             AttLog got = Assert.Single(OptAttLog.Get(Db.Name));
             Assert.Equal(new object[] { 1, "101", new DateTime(2024, 3, 5, 8, 30, 9), "1", "15", "6", "att1", "ann", "gate" },
@@ -49,9 +49,9 @@ namespace Tests
             Assert.Equal(new[] { "7\t101\t2024-03-05 08:30:09\t1\t15\t6" }, Trans("att1"));
         }
 
-        static string ZK(string where)
+        static string ZK(string columns, string sn)
         {
-            return string.Join(",", SqliteHelper.OpenRecordSet(Db.Name, "select AttTime,DeviceID,EnrollNumber,Status,VerifyMode,WorkCode,Log_Date,Log_time,EnrollNumberi from ZKAttlog " + where + " order by AttTime")
+            return string.Join(",", SqliteHelper.OpenRecordSet(Db.Name, "select " + columns + " from ZKAttlog where DeviceID='" + sn + "' order by AttTime")
                 .Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray)));
         }
 
@@ -73,7 +73,6 @@ namespace Tests
         public void AddUnderscoreAndAttLogProcessStoreEveryPunchOfABatch()
         {
             File.Delete(CC.GetoutputFileName("att3"));
-            Sql("delete from ZKAttlog where DeviceID='att3'");
             string batch = OptAttLog.Add_(Db.Name, 5, 1, 9, new Dal.TPush_record(), Punch("11\t2024-03-05 08:00:00\t4\t1\t0", "att3"));
             Assert.Equal(new[] { "9\t11\t2024-03-05 08:00:00\t4\t1\t0" }, Trans("att3"));
             Assert.Equal(1, SqliteHelper.Exec_S_Access(Db.Name, batch));
@@ -83,7 +82,7 @@ namespace Tests
             OptAttLog.AttLogProcess(Db.Name, "12\t2024-03-05 09:00:00\t0\t1\t0\n\nbad\tline\n13\t2024-03-05 09:30:00\t1\t1\t0\n", "att3");
             Assert.Equal(3, Trans("att3").Length);
             Assert.Equal(new[] { "13:7", "12:6", "11:5" }, OptAttLog.Get(Db.Name).Select(a => a.PIN + ":" + a.ID));
-            Assert.Equal("11,12,13", string.Join(",", ZK("where DeviceID='att3'").Split(',').Select(r => r.Split('|')[2])));
+            Assert.Equal("11,12,13", ZK("EnrollNumber", "att3"));
         }
 
         [Fact]
