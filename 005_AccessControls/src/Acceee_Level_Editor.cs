@@ -90,7 +90,7 @@ public partial class Acceee_Level_Editor : Form
             "  Set [ACess_Level].[Access_Level_ID]=" + STR_Access_Level_ID + "  ,  [ACess_Level].[Access_Level_Name]=  " + GlobalCls.T11.QuotedStr(GlobalCls.T11.AsstringF(txt_Access_Level_NAme.Text)) + ",  [ACess_Level].[DSCR]=  " + GlobalCls.T11.QuotedStr(GlobalCls.T11.AsstringF(txt_Descreption.Text)) + "," +
             "  [ACess_Level].[DEL]= 0 ,  [ACess_Level].[Door_IDs]=" + GlobalCls.T11.QuotedStr(GlobalCls.listDataTostr(this.ch_Door_ID_ID, "|", false)) + "  ,  [ACess_Level].[Schedule_IDs]=  " + GlobalCls.T11.QuotedStr(GlobalCls.listDataTostr(this.ch_Schedule_ID, "|", false)) + " where  Access_Level_ID=" + GlobalCls.T11.currAsStrF(STR_Access_Level_ID);
 
-        if (GlobalCls.T11.Exec_S(GlobalCls.T11.IIf((GlobalCls.T11.AscurrencyF(txt_Access_Level_ID.Text) > 0), S_UPDATE, S_INSERT)))
+        if (GlobalCls.T11.Exec_S(GlobalCls.T11.IIf((GlobalCls.T11.AscurrencyF(GlobalCls.T11.DLookup("ACess_Level", "Access_Level_ID", "Access_Level_ID=" + STR_Access_Level_ID)) > 0), S_UPDATE, S_INSERT)))
         {
             MessageBox.Show("done");
             (this as Form).Dispose();

@@ -133,6 +133,18 @@ namespace AccessControls
             // example, "5:Lobby" gives "5". Empty text gives "", which parses to 0 below.
             _parentid =  (txt_Parent_ID.Text.Split(':'))[0];
             string Terminal_ID = (txt_Terminal_ID.Text);
+            // A zero or blank Clock_ID means a new record. It takes the value GetNextID returns
+            // for Clocks.Clock_ID. A blank or zero Terminal_ID then copies it, so both become 12
+            // if 12 is returned.
+            if (BSDemo.GlobalCls.T11.AscurrencyF(Clock_ID) == 0)
+            {
+                Clock_ID = BSDemo.GlobalCls.T11.AsstringF(BSDemo.GlobalCls.T11.GetNextID("Clocks", "Clock_ID", ""));
+
+                if (T11.AsIntegerF(Terminal_ID) == 0)
+                {
+                    Terminal_ID = Clock_ID;
+                }
+            }
 
             string[] sss = new string[9];
             sss[0] = Clock_ID; //Clock id
@@ -152,21 +164,9 @@ namespace AccessControls
             }
             sss[7] = (_parentid);
             sss[8] = (txt_Clock_Name.Text);
-            // Settings are built from the ID as typed, before a new Clock_ID is assigned below.
-            // The element order of sss matches the list columns read in the constructor.
+            // Settings are built from the IDs written to the row, after a new Clock_ID is assigned
+            // above. The element order of sss matches the list columns read in the constructor.
             BSDemo.GlobalCls.getConnection(2, ref clock_settings, sss);
-            // A zero or blank Clock_ID means a new record. It takes the value GetNextID returns
-            // for Clocks.Clock_ID. A blank or zero Terminal_ID then copies it, so both become 12
-            // if 12 is returned.
-            if (BSDemo.GlobalCls.T11.AscurrencyF(Clock_ID) == 0)
-            {
-                Clock_ID = BSDemo.GlobalCls.T11.AsstringF(BSDemo.GlobalCls.T11.GetNextID("Clocks", "Clock_ID", ""));
-
-                if (T11.AsIntegerF(Terminal_ID) == 0)
-                {
-                    Terminal_ID = Clock_ID;
-                }
-            }
 
             // A failed TryParse leaves 0, so blank or non-numeric fields are written as 0.
             long parentId;
@@ -199,9 +199,8 @@ namespace AccessControls
                                ",parent_device_id=" + parentDeviceId + "" +
                             " Where [Clock_ID] = " + clockId;
 
-            // Insert or update is decided by the textbox value, not by the Clock_ID that may have
-            // been reassigned above.
-            if (BSDemo.GlobalCls.T11.AscurrencyF(txt_Clock_ID.Text) > 0)
+            // Update when a Clocks row with this Clock_ID exists, else insert.
+            if (BSDemo.GlobalCls.T11.AscurrencyF(T11.DLookup("Clocks", "Clock_ID", "Clock_ID=" + clockId)) > 0)
             {
                 if (BSDemo.GlobalCls.T11.Exec_S(sql2))
                 {
@@ -219,7 +218,7 @@ namespace AccessControls
             {
                 // The condition is already known to be not above zero here, so sql1 is the
                 // statement executed.
-                if (T11.Exec_S(T11.IIf(T11.AscurrencyF(txt_Clock_ID.Text) > 0, sql2, sql1)))
+                if (T11.Exec_S(T11.IIf(T11.AscurrencyF(T11.DLookup("Clocks", "Clock_ID", "Clock_ID=" + clockId)) > 0, sql2, sql1)))
                 {
                     MessageBox.Show("done");
                     this.Dispose();
