@@ -62,11 +62,11 @@ namespace Tests
             Assert.Equal(new[] { "55", "0", "0", "0" }, new[] { shortLine.PIN, shortLine.Status, shortLine.Verify, shortLine.DeviceID });
             Assert.Equal("0", Punch("55\t2024-03-05 10:00:00\t0\t1", "att2").WorkCode);
 
-            // No Device row: the log line carries the new AttLog ID instead.
+            // No Device row: the log line carries terminal 0, not the new AttLog ID (41).
             File.Delete(CC.GetoutputFileName("att2"));
             Sql("insert into AttLog(ID,PIN) values (40,'1')");
             OptAttLog.Add(Db.Name, Punch("55\t2024-03-05 10:00:00\t0\t1\t0", "att2"));
-            Assert.Equal(new[] { "41\t55\t2024-03-05 10:00:00\t0\t1\t0" }, Trans("att2"));
+            Assert.Equal(new[] { "0\t55\t2024-03-05 10:00:00\t0\t1\t0" }, Trans("att2"));
         }
 
         [Fact]
@@ -96,7 +96,7 @@ namespace Tests
             Assert.Equal("3,1,2", ids("", "", false, false));      // whole days, newest first
             Assert.Equal("2,3,1", ids("", "", true, false));       // by device, then time
             Assert.Equal("1,3,2", ids("", "", false, true));       // by PIN as a number, then time
-            Assert.Equal("", ids("", "", true, true));             // two order clauses: refused
+            Assert.Equal("2,3,1", ids("", "", true, true));        // both asked: by device, then time
             Assert.Equal("3,2", ids("", "a", false, true));
             Assert.Equal("3,1", ids("09", "a", false, false));     // the user filter wins over the device
 

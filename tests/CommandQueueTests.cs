@@ -67,7 +67,8 @@ namespace Tests
             Assert.InRange(ById(1).ResponseTime, DateTime.Now.AddMinutes(-1), DateTime.Now.AddMinutes(1));
             Assert.Equal("C:2:check\n", OptDeviceCmds.Send(Db.Name, "s1", false));
 
-            OptDeviceCmds.Update(Db.Name, "ID=2&Return=0&CMD=CHECK\nID=x&Return=0\nID=3&Return=-1\n");
+            OptDeviceCmds.UpdateOrder(Db.Name, "OK");                                    // no ID: ignored
+            OptDeviceCmds.Update(Db.Name, "ID=2&Return=0&CMD=CHECK\n\nOK\nID=x&Return=0\nID=3&Return=-1\n");
             Assert.Equal("id=2&return=0&cmd=check", ById(2).ReturnValue);
             Assert.Equal("id=3&return=-1", ById(3).ReturnValue);
             Assert.Equal("OK", OptDeviceCmds.Send(Db.Name, "s1", true));
@@ -104,6 +105,9 @@ namespace Tests
             Assert.Contains(144, Commands.GetAttLogVerificationList().Keys);
             Assert.False(Commands.GetAttlogStatusList().ContainsKey(6));
             Assert.Equal(33, Commands.GetOPerlogOpTypeList().Count);
+            Assert.Equal("DATA UPDATE JOBCODE Number=3\tName=Weld\tJobCodeGroupId=2", string.Format(Commands.Command_UpdateJOBCODE, 3, "Weld", 2));
+            Assert.Equal("DATA UPDATE TIMEZONE TZID=1\tTIME=08:00", string.Format(Commands.Command_UpdateTIMEZONE, 1, "08:00"));
+            Assert.EndsWith("LockoutOverride=0\tUser1to1FpThreshold=1", string.Format(Commands.Command_AddorModifyUserExtended, 5, 1, 0, 1));
         }
     }
 }

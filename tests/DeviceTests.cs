@@ -48,6 +48,11 @@ namespace Tests
             Assert.Equal(1, OptDevice.Update(Db.Name, b));
             Assert.Equal(3, OptDevice.Get(Db.Name).Count);
             Assert.Equal("gate", OptDevice.Get(Db.Name, "sn-b").DevName);
+
+            // An update the insert refuses (serial 0) keeps the stored row.
+            b.DevSN = "0";
+            Assert.Equal(0, OptDevice.Update(Db.Name, b));
+            Assert.Equal("gate", OptDevice.Get(Db.Name, "sn-b").DevName);
         }
 
         [Fact]

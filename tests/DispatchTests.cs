@@ -62,6 +62,10 @@ namespace Tests
             Assert.Equal("3:leaf", tree.Nodes[0].Nodes[0].Nodes[0].Text);
             Assert.Equal("7:other", tree.Nodes[1].Text);
             Assert.Empty(tree.Nodes[1].Nodes);
+
+            // mySQLHelper.Quote makes a MySQL literal of a folder path that ends in a backslash.
+            Assert.Equal(1, SqliteHelper.Exec_S_Access(Db.Name, "insert into j4 values (8, 0, " + mySQLHelper.Quote(@"C:\Data\") + ")"));
+            Assert.Equal(@"c:\data\", SqliteHelper.DLookup(Db.Name, "j4", "name", "id=8"));
         }
 
         [Fact]

@@ -42,10 +42,10 @@ namespace Tests
             SqliteHelper.MigrateUsersToAccess(Db.Name);
             Assert.Equal(new[] { 2, 2, 2, 2 }, new[] { Count("Face"), Count("FPVer9"), Count("FPVer10"), Count("UserInfo", "ID=3 and UserName='eve'") });
 
-            // A device with no LastRequestTime makes OptDevice.Get throw: nothing is moved.
+            // A device with no LastRequestTime is listed and moved with the rest.
             Sql("insert into Device(ID,DevSN) values (3,'m3')");
             SqliteHelper.MigrateDevicesToAccess(Db.Name);
-            Assert.Equal(5, Count("Device"));
+            Assert.Equal(new[] { 10, 2 }, new[] { Count("Device"), Count("Device", "DevSN='m3'") });
         }
 
         [Fact]
@@ -66,7 +66,7 @@ namespace Tests
         }
 
         [Fact]
-        public void MigrateDBToIntimeCopiesSqliteRowsLeavingOutTheFirstField()
+        public void MigrateDBToIntimeCopiesEverySqliteFieldThatHoldsAValue()
         {
             OptWorkcode.ClearAll(Db.Name);
             OptWorkcode.Add(Db.Name, new Workcode { WorkCode = "K1", WorkName = "It's" });
@@ -76,13 +76,14 @@ namespace Tests
             Sql("delete from Workcode; delete from OpLog");
 
             SqliteHelper.MigrateDBToIntime(Db.Name, null, "Workcode", "ID,workcode,workname");
-            Assert.Equal(",k1,it's|,k2,two", Rows("select ID,workcode,workname from Workcode order by workcode"));
+            Assert.Equal(OptWorkcode.Get(Db.Name, "K1").ID + ",k1,it's|" + OptWorkcode.Get(Db.Name, "K2").ID + ",k2,two",
+                Rows("select ID,workcode,workname from Workcode order by workcode"));
             SqliteHelper.MigrateDBToIntime(Db.Name, null, "OpLog", "DeviceID,OpTime,Operator");
-            Assert.Equal("," + Convert.ToDateTime("2024-03-05 08:00:00") + ",op,", Rows("select ID,OpTime,Operator,DeviceID from OpLog"));
-            // A number after the first field is copied as a number.
+            Assert.Equal("," + Convert.ToDateTime("2024-03-05 08:00:00") + ",op,d", Rows("select ID,OpTime,Operator,DeviceID from OpLog"));
+            // A number is copied as a number.
             Sql("delete from OpLog");
             SqliteHelper.MigrateDBToIntime(Db.Name, null, "OpLog", "Operator,ID");
-            Assert.Equal(SqliteHelper.ExecuteScalar(Db.Name, "select ID from OpLog").ToString() + ",", Rows("select ID,Operator from OpLog"));
+            Assert.Equal(SqliteHelper.ExecuteScalar(Db.Name, "select ID from OpLog").ToString() + ",op", Rows("select ID,Operator from OpLog"));
         }
 
         [Fact]

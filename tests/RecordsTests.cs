@@ -155,11 +155,14 @@ namespace Tests
             DateTime begin = new DateTime(2024, 3, 5, 8, 0, 0);
             Assert.Equal(1, OptSMS.Add(Db.Name, new SMS { SMSId = 7, Type = 253, BeginTime = begin, ValidTime = 60, Content = "Hi", UserID = "5" }));
             OptSMS.Add(Db.Name, new SMS { SMSId = 8, Type = 254, BeginTime = begin, ValidTime = 30, Content = "All", UserID = "" });
+            OptSMS.Add(Db.Name, new SMS { SMSId = 10, Type = 253, BeginTime = begin, ValidTime = 1 });     // no content, no user
 
             List<SMS> all = OptSMS.Get(Db.Name);
-            Assert.Equal("7,8", string.Join(",", all.Select(s => s.SMSId)));
+            Assert.Equal("7,8,10", string.Join(",", all.Select(s => s.SMSId)));
             SMS byId = Assert.Single(OptSMS.Get(Db.Name, L(all[1].ID.ToString())));
             Assert.Equal("8|254|30|All|" + begin, string.Join("|", byId.SMSId, byId.Type, byId.ValidTime, byId.Content, byId.BeginTime));
+            SMS empty = Assert.Single(OptSMS.Get(Db.Name, L(all[2].ID.ToString())));
+            Assert.Equal(new object[] { null, null, 1 }, new object[] { empty.Content, OptSMS.Get(Db.Name, 10).UserID, empty.ValidTime });
 
             Assert.Equal(1, OptSMS.Update(Db.Name, new SMS { SMSId = 7, Type = 253, BeginTime = begin, ValidTime = 5, Content = "Bye", UserID = "6" }));
             SMS seven = OptSMS.Get(Db.Name, 7);
@@ -167,7 +170,7 @@ namespace Tests
             Assert.Equal(0, OptSMS.Get(Db.Name, 99).ID);
 
             Assert.Equal(1, OptSMS.Delete(Db.Name, L("8", "9")));       // by SMSId
-            Assert.Equal(1, OptSMS.ClearAll(Db.Name));
+            Assert.Equal(2, OptSMS.ClearAll(Db.Name));
             Assert.Empty(OptSMS.Get(Db.Name));
         }
 
@@ -177,14 +180,16 @@ namespace Tests
             OptWorkcode.ClearAll(Db.Name);
             Assert.Equal(1, OptWorkcode.Add(Db.Name, new Workcode { WorkCode = "A1", WorkName = "Visit" }));
             OptWorkcode.Add(Db.Name, new Workcode { WorkCode = "B2", WorkName = "Lunch" });
+            OptWorkcode.Add(Db.Name, new Workcode { WorkCode = "N3" });                   // no name
             Assert.Equal(1, OptWorkcode.Update(Db.Name, new Workcode { WorkCode = "A1", WorkName = "Client" }));
             Workcode a1 = OptWorkcode.Get(Db.Name, "A1");
             Assert.Equal("A1|Client", a1.WorkCode + "|" + a1.WorkName);
             Assert.Null(OptWorkcode.Get(Db.Name, "Z9").WorkCode);
-            Assert.Equal("A1,B2", string.Join(",", OptWorkcode.Get(Db.Name).Select(w => w.WorkCode)));
+            Assert.Null(OptWorkcode.Get(Db.Name, "N3").WorkName);
+            Assert.Equal("A1,B2,N3", string.Join(",", OptWorkcode.Get(Db.Name).Select(w => w.WorkCode)));
 
             Assert.Equal(1, OptWorkcode.Delete(Db.Name, L("B2", "C3")));
-            Assert.Equal(1, OptWorkcode.ClearAll(Db.Name));
+            Assert.Equal(2, OptWorkcode.ClearAll(Db.Name));
             Assert.Empty(OptWorkcode.Get(Db.Name));
 
             Sql("delete from Workcode");

@@ -25,6 +25,7 @@ namespace SelsaVio.DBProcess
         public string connectionstring;
         public int group_Id;
         public bool ISActive;
+        public bool IsStandAloneMode;
         public int PortNo;
         /// <summary>0 and 1: SQL Server, 4: MySQL.</summary>
         public int ConnectionTypei;

@@ -85,7 +85,7 @@ namespace SelsaVio.DBProcess
                 userid = "0";
             }
             if (orderbyDevice) strSql.Append(" order by  AttLog.DeviceID asc,AttTime asc");
-            if (orderbyuserid) strSql.Append(" order by " + SqliteHelper.GetIntSQLFun(dbname, "AttLog.PIN") + " asc,AttTime asc");
+            else if (orderbyuserid) strSql.Append(" order by " + SqliteHelper.GetIntSQLFun(dbname, "AttLog.PIN") + " asc,AttTime asc");
             if (!orderbyDevice && !orderbyuserid) strSql.Append(" order by  AttTime desc");
             DataTable dt = SqliteHelper.OpenRecordSet(dbname,strSql.ToString() );
             List<AttLog> v = new List<AttLog>();
@@ -180,7 +180,7 @@ namespace SelsaVio.DBProcess
 
             try
             {
-                SqliteHelper.Exec_S_Access(dbname, sqlNoparam.ToString());
+                if (SqliteHelper.Exec_S_Access(dbname, sqlNoparam.ToString()) == 0) return 0;
             }catch(Exception ex)
             {
                 CommonClass.CommonClass.ConsoleWrite(sqlNoparam);
@@ -190,7 +190,7 @@ namespace SelsaVio.DBProcess
             TPush_record slog =new TPush_record();
             attlog.DEVID = CommonClass.T11.AsIntegerF(SqliteHelper.DLookup(dbname, "Device", "id", "DevSN=" + attlog.DeviceID.QuotedStr()));
             if(attlog.DEVID >0) slog.DeviceID = attlog.DEVID.ToString();
-            else slog.DeviceID = attlog.ID.ToString();
+            else slog.DeviceID = "0";
             slog.EnrollNumber = attlog.PIN;
             slog.Status = attlog.Status;
             slog.VerifyMode = attlog.Verify;

@@ -35,7 +35,14 @@ namespace SelsaVio.DBProcess
                     dev.TransInterval = T11.AsstringF(row["TransInterval"]);
                     dev.TransTimes = T11.AsstringF(row["TransTimes"]);
                     dev.Encrypt = T11.AsstringF(row["Encrypt"]);
-                    dev.LastRequestTime = Convert.ToDateTime(T11.AsstringF(row["LastRequestTime"]));
+                    try
+                    {
+                        dev.LastRequestTime = Convert.ToDateTime(T11.AsstringF(row["LastRequestTime"]));
+                    }
+                    catch
+                    {
+                        dev.LastRequestTime = new DateTime();
+                    }
                     dev.DevIP = T11.AsstringF(row["DevIP"]);
                     dev.DevMac = T11.AsstringF(row["DevMac"]);
                     dev.DevFPVersion = T11.AsstringF(row["DevFPVersion"]);
@@ -103,7 +110,7 @@ namespace SelsaVio.DBProcess
                 foreach (DataRow row in dt.Rows)
                 {                    
                     sn = T11.AsstringF(row["DevName"])+"|"+T11.AsstringF(row["DevSN"]);
-                    if (sn != "")
+                    if (T11.AsstringF(row["DevSN"]) != "")
                     {
                         snList.Add(sn);
                     }
@@ -236,8 +243,11 @@ namespace SelsaVio.DBProcess
         /// <param name="device">设备</param>
         public static int Update(string dbname, Device device)
         {
+            Device old = Get(dbname).Find(d => d.ID == device.ID);
             SqliteHelper.Exec_S_Access(dbname, "delete from Device  where [ID]=" + device.ID.ToString());
-            return AddAccess(dbname, device);
+            int iRet = AddAccess(dbname, device);
+            if (iRet == 0 && old != null) AddAccess(dbname, old);
+            return iRet;
         }
 
 

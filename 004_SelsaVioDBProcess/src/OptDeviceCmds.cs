@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Data.SQLite;
+using System.Linq;
 using System.Text;
 using SelsaVio.DBProcess;
 
@@ -204,8 +205,8 @@ namespace SelsaVio.DBProcess
             if (rtlist.Length <= 1)
             {
                 long cmdID;
-                // If the first line has no '=', Split('=')[1] throws; this path has no try/catch.
-                if (!long.TryParse(rt.Split('\n')[0].Split('&')[0].Split('=')[1].Trim(), out cmdID))
+                // A first line with no '=' has no ID: the reply is ignored.
+                if (!long.TryParse(rt.Split('\n')[0].Split('&')[0].Split('=').ElementAtOrDefault(1), out cmdID))
                     return;
 
                 strSql = string.Format(strSql,
@@ -221,19 +222,17 @@ namespace SelsaVio.DBProcess
 
                 for (int i = 0; i < rtlist.Length; i++)
                 {
-                    // An empty entry ends the loop, so no lines after the first empty one get
-                    // processed. For "a\n\nb", "b" is never reached.
+                    // An empty entry is skipped; the lines after it are still processed.
                     if (rtlist[i].Length <= 0)
-                        break;
+                        continue;
 
                     // A line holding only "\r" is skipped, and later lines are still processed.
                     if (rtlist[i] == "\r" || rtlist[i] == "")
                         continue;
 
                     long cmdID;
-                    // A line whose ID part is not numeric is skipped. A line with no '=' throws
-                    // and stops the remaining updates.
-                    if (!long.TryParse(rtlist[i].Split('&')[0].Split('=')[1].Trim(), out cmdID))
+                    // A line whose ID part is missing or not numeric is skipped.
+                    if (!long.TryParse(rtlist[i].Split('&')[0].Split('=').ElementAtOrDefault(1), out cmdID))
                         continue;
 
                     string strSql2 = string.Format(strSql,
@@ -329,13 +328,14 @@ namespace SelsaVio.DBProcess
                 int iLenCur = Encoding.UTF8.GetByteCount(strSend.ToString());
                 // A line is only added while the total stays strictly below 2097152 bytes. The
                 // loop stops at the first line that does not fit, so later smaller lines wait for
-                // the next call. A single line of 2 MB or more is never sent.
+                // the next call. A single line of 2 MB or more can never be sent: it is passed
+                // over, so the lines after it still go.
                 if (iLen + iLenCur < MaxBufferCmd)
                 {
                     strSend.Append(strTemp);
                     ListIDs.Add(listCmds[i].ID.ToString());
                 }
-                else
+                else if (iLen < MaxBufferCmd)
                 {
                     break;
                 }
@@ -418,7 +418,7 @@ namespace SelsaVio.DBProcess
                     strSend.Append(strTemp);
                     ListIDs.Add(listCmds[i].ID.ToString());
                 }
-                else
+                else if (iLen < MaxBufferCmd)
                 {
                     break;
                 }

@@ -33,15 +33,15 @@ namespace SelsaVio.DBProcess
                     sms.Type = reader.GetInt32(reader.GetOrdinal("Type"));
                     sms.SMSId = reader.GetInt32(reader.GetOrdinal("SMSId"));
                     sms.ValidTime = reader.GetInt32(reader.GetOrdinal("ValidTime"));
-                    if (reader.GetOrdinal("BeginTime") > 0)
+                    if (!reader.IsDBNull(reader.GetOrdinal("BeginTime")))
                     {
                         sms.BeginTime = Convert.ToDateTime(reader.GetString(reader.GetOrdinal("BeginTime")));
                     }
-                    if (reader.GetOrdinal("Content") > 0)
+                    if (!reader.IsDBNull(reader.GetOrdinal("Content")))
                     {
                         sms.Content = reader.GetString(reader.GetOrdinal("Content"));
                     }
-                    if (reader.GetOrdinal("UserID") > 0)
+                    if (!reader.IsDBNull(reader.GetOrdinal("UserID")))
                     {
                         sms.UserID = reader.GetString(reader.GetOrdinal("UserID"));
                     }
@@ -78,15 +78,15 @@ namespace SelsaVio.DBProcess
                     sms.Type = reader.GetInt32(reader.GetOrdinal("Type"));
                     sms.SMSId = reader.GetInt32(reader.GetOrdinal("SMSId"));
                     sms.ValidTime = reader.GetInt32(reader.GetOrdinal("ValidTime"));
-                    if (reader.GetOrdinal("BeginTime") > 0)
+                    if (!reader.IsDBNull(reader.GetOrdinal("BeginTime")))
                     {
                         sms.BeginTime = Convert.ToDateTime(reader.GetString(reader.GetOrdinal("BeginTime")));
                     }
-                    if (reader.GetOrdinal("Content") > 0)
+                    if (!reader.IsDBNull(reader.GetOrdinal("Content")))
                     {
                         sms.Content = reader.GetString(reader.GetOrdinal("Content"));
                     }
-                    if (reader.GetOrdinal("UserID") > 0)
+                    if (!reader.IsDBNull(reader.GetOrdinal("UserID")))
                     {
                         sms.UserID = reader.GetString(reader.GetOrdinal("UserID"));
                     }
@@ -120,15 +120,15 @@ namespace SelsaVio.DBProcess
                     sms.Type = reader.GetInt32(reader.GetOrdinal("Type"));
                     sms.SMSId = reader.GetInt32(reader.GetOrdinal("SMSId"));
                     sms.ValidTime = reader.GetInt32(reader.GetOrdinal("ValidTime"));
-                    if (reader.GetOrdinal("BeginTime") > 0)
+                    if (!reader.IsDBNull(reader.GetOrdinal("BeginTime")))
                     {
                         sms.BeginTime = Convert.ToDateTime(reader.GetString(reader.GetOrdinal("BeginTime")));
                     }
-                    if (reader.GetOrdinal("Content") > 0)
+                    if (!reader.IsDBNull(reader.GetOrdinal("Content")))
                     {
                         sms.Content = reader.GetString(reader.GetOrdinal("Content"));
                     }
-                    if (reader.GetOrdinal("UserID") > 0)
+                    if (!reader.IsDBNull(reader.GetOrdinal("UserID")))
                     {
                         sms.UserID = reader.GetString(reader.GetOrdinal("UserID"));
                     }

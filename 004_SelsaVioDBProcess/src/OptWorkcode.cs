@@ -85,7 +85,7 @@ namespace SelsaVio.DBProcess
                 {
                     workcode.ID = reader.GetInt32(reader.GetOrdinal("ID"));
                     workcode.WorkCode = reader.GetString(reader.GetOrdinal("workcode"));
-                    if (reader.GetOrdinal("workname") > 0)
+                    if (!reader.IsDBNull(reader.GetOrdinal("workname")))
                     {
                         workcode.WorkName = reader.GetString(reader.GetOrdinal("workname"));
                     }
@@ -114,7 +114,7 @@ namespace SelsaVio.DBProcess
                     Workcode workcode = new Workcode();
                     workcode.ID = reader.GetInt32(reader.GetOrdinal("ID"));
                     workcode.WorkCode = reader.GetString(reader.GetOrdinal("workcode"));
-                    if (reader.GetOrdinal("workname") > 0)
+                    if (!reader.IsDBNull(reader.GetOrdinal("workname")))
                     {
                         workcode.WorkName = reader.GetString(reader.GetOrdinal("workname"));
                     }

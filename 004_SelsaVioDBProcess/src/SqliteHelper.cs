@@ -81,7 +81,7 @@ namespace SelsaVio.DBProcess
                     aDBData.connectionstring = CommonClass.T11.AsstringF(rd["connectionstring"]);
                     aDBData.group_Id = CommonClass.T11.AsIntegerF(rd["group_Id"]);
                     aDBData.ISActive = CommonClass.T11.AsBooleanF(rd["ISActive"]);
-                    aDBData.ISActive = CommonClass.T11.AsBooleanF(rd["IsStandAloneMode"]);
+                    aDBData.IsStandAloneMode = CommonClass.T11.AsBooleanF(rd["IsStandAloneMode"]);
                     try
                     {
                         aDBData.PortNo = CommonClass.T11.AsIntegerF(rd["PortNo"]);
@@ -999,7 +999,7 @@ namespace SelsaVio.DBProcess
                     DBData curRec = GetDBRec(dbname);
                     if (AddNewDevice(dbname, DevSerial))
                     {
-                        string Device_ID = CommonClass.T11.AsstringF(SqliteHelper.GetNextID(dbname, "Device", "ID", ""));
+                        string Device_ID = CommonClass.T11.AsstringF(SqliteHelper.GetNextID("", "Device", "ID", ""));
                         String sql1 = "Insert Into [Device](  [ID] ,[DBID],[DevName] ,[GroupName] , [Is_Active] , [Is_Group] , [Parent_ID],DevIP,[TimeZone],[TransFlag],[DevSN])  Values (" +
                                    Device_ID + " , " + curRec.DBID.ToString() + ", " + CommonClass.T11.QuotedStr("") + ", " + CommonClass.T11.QuotedStr("") + " ,0,0,0,"
 
@@ -1368,7 +1368,7 @@ namespace SelsaVio.DBProcess
                                     aDBData.connectionstring = CommonClass.T11.AsstringF(dtrow["connectionstring"]);
                                     aDBData.group_Id = CommonClass.T11.AsIntegerF(dtrow["group_Id"]);
                                     aDBData.ISActive = CommonClass.T11.AsBooleanF(dtrow["ISActive"]);
-                                    aDBData.ISActive = CommonClass.T11.AsBooleanF(dtrow["IsStandAloneMode"]);
+                                    aDBData.IsStandAloneMode = CommonClass.T11.AsBooleanF(dtrow["IsStandAloneMode"]);
 
                                     return aDBData;
                                 }
@@ -1419,7 +1419,7 @@ namespace SelsaVio.DBProcess
             {
                 try
                 {
-                    openDataBase(dbname);
+                    openDataBase(dbname).Dispose();
                 }
                 catch(Exception E)
                 {
@@ -1631,6 +1631,7 @@ namespace SelsaVio.DBProcess
 
 
             }
+            dbConn.Close();
             return true;
         }
 
@@ -2157,7 +2158,7 @@ namespace SelsaVio.DBProcess
                                  sqlite_datareader.GetFieldType(i).ToString().ToUpper() == "System.Time".ToString().ToUpper() ||
                                   sqlite_datareader.GetFieldType(i).ToString().ToUpper() == "System.DateTimeOffset".ToString().ToUpper())
                             {
-                                if (sqlite_datareader.GetOrdinal(tmpFieldsNames) > 0)
+                                if (!sqlite_datareader.IsDBNull(sqlite_datareader.GetOrdinal(tmpFieldsNames)))
                                 {
                                     if (tmpFieldsValues != "")
                                     {
@@ -2181,7 +2182,7 @@ namespace SelsaVio.DBProcess
                                  sqlite_datareader.GetFieldType(i).ToString().ToUpper() == "System.Real".ToString().ToUpper() ||
                                  sqlite_datareader.GetFieldType(i).ToString().ToUpper() == "System.TinyInt".ToString().ToUpper())
                             {
-                                if (sqlite_datareader.GetOrdinal(tmpFieldsNames) > 0)
+                                if (!sqlite_datareader.IsDBNull(sqlite_datareader.GetOrdinal(tmpFieldsNames)))
                                 {
                                     if (tmpFieldsValues != "")
                                     {
@@ -2196,7 +2197,7 @@ namespace SelsaVio.DBProcess
                             }
                             else
                             {
-                                if (sqlite_datareader.GetOrdinal(tmpFieldsNames) > 0)
+                                if (!sqlite_datareader.IsDBNull(sqlite_datareader.GetOrdinal(tmpFieldsNames)))
                                 {
                                     if (tmpFieldsValues != "")
                                     {

@@ -15,7 +15,8 @@ namespace SelsaVio.DBProcess
         public static string Quote(string s)
         {
             string new_s;
-            new_s = s.Replace("'", "''");
+            new_s = s.Replace("\\", "\\\\");
+            new_s = new_s.Replace("'", "''");
             new_s = new_s.Replace("\"", "\"");
             new_s = new_s.Replace("--", "");
             new_s = "'" + new_s + "'";
@@ -47,7 +48,7 @@ namespace SelsaVio.DBProcess
         public static string GetConnectionstring(string driverName, string server, string port, string user, string password,string DataBaseName)
         {
             string sDb = "";
-            sDb = "Provider=MSDASQL.1;Driver={" + driverName + "};Server=" + server + ";Port=" + port + ";Database=sakila;User=" + user + ";Password=" + password + "; DATABASE = " + DataBaseName + ";;Option=3";
+            sDb = "Provider=MSDASQL.1;Driver={" + driverName + "};Server=" + server + ";Port=" + port + ";Database=" + DataBaseName + ";User=" + user + ";Password=" + password + "; DATABASE = " + DataBaseName + ";;Option=3";
             return sDb;
         }
 

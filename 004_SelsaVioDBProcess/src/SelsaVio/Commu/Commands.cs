@@ -38,7 +38,7 @@ namespace SelsaVio.Commu
         /// still leaves the key in place with an empty value.
         /// </summary>
         public const string Command_UserInfo = "DATA UPDATE USERINFO PIN={0}\tName={1}\tPri={2}\tPasswd={3}\tCard={4}\tGrp={5}\tTZ={6}";
-        public const string Command_AddorModifyUserExtended = "DATA  UPDATE USEREXTINFO PIN={0}\tRecheckMin={1}\tLockoutOverride={2}User1to1FpThreshold={3}";
+        public const string Command_AddorModifyUserExtended = "DATA  UPDATE USEREXTINFO PIN={0}\tRecheckMin={1}\tLockoutOverride={2}\tUser1to1FpThreshold={3}";
         /// <summary>
         /// Size and TMP are passed in as given, so the caller must keep Size consistent with the
         /// template text it sends.
@@ -128,29 +128,29 @@ namespace SelsaVio.Commu
         /// <summary>
         ///  添加或修改工种
         /// </summary>
-        public const string Command_UpdateJOBCODEGROUP = "DATA UPDATE JOBCODEGROUP ID=%d\tName=%s\tEnable=%d";
+        public const string Command_UpdateJOBCODEGROUP = "DATA UPDATE JOBCODEGROUP ID={0}\tName={1}\tEnable={2}";
         /// <summary>
         ///  添加或修改员工工种
         /// </summary>
-        public const string Command_UpdateJOBCODE = "DATA UPDATE JOBCODE Number=%d\tName=%s\tJobCodeGroupId%d";
+        public const string Command_UpdateJOBCODE = "DATA UPDATE JOBCODE Number={0}\tName={1}\tJobCodeGroupId={2}";
         /// <summary>
         /// 删除工种
         /// </summary>
-        public const string Command_DeleteJOBCODEGROUP = "DATA DELETE JOBCODEGROUP ID=%d";
+        public const string Command_DeleteJOBCODEGROUP = "DATA DELETE JOBCODEGROUP ID={0}";
         /// <summary>
         /// 删除员工工种
         /// </summary>
-        public const string Command_DeleteJOBCODE = "DATA DELETE JOBCODE Number=%d\tJobCodeGroupId =%d";
+        public const string Command_DeleteJOBCODE = "DATA DELETE JOBCODE Number={0}\tJobCodeGroupId={1}";
         /// <summary>
         /// 添加或修改计件工序
         /// </summary>
-        public const string Command_UpdateTIPCODE = "DATA UPDATE TIPCODE ID=%d\tName=%s\tEnable=%d";
+        public const string Command_UpdateTIPCODE = "DATA UPDATE TIPCODE ID={0}\tName={1}\tEnable={2}";
 
 
         /// <summary>
         /// 增改时段
         /// </summary>
-        public const string Command_UpdateTIMEZONE = "DATA UPDATE TIMEZONE TZID=%d\tTIME=%s";
+        public const string Command_UpdateTIMEZONE = "DATA UPDATE TIMEZONE TZID={0}\tTIME={1}";
         /// <summary>
         /// 删除所有时段
         /// </summary>
@@ -158,7 +158,7 @@ namespace SelsaVio.Commu
         /// <summary>
         /// 删除时段
         /// </summary>
-        public const string Command_DeleteTIMEZONE = "DATA DELETE TIMEZONE TZID=%d";
+        public const string Command_DeleteTIMEZONE = "DATA DELETE TIMEZONE TZID={0}";
 
         /// <summary>
         /// ACCESS CONTROL 1 : GT
@@ -337,9 +337,9 @@ namespace SelsaVio.Commu
                 { "DeleteJOBCODEGROUP",Command_DeleteJOBCODEGROUP},//删除工种
                 { "DeleteJOBCODE",Command_DeleteJOBCODE},//删除员工工种
                 { "UpdateTIPCODE",Command_UpdateTIPCODE},//添加或修改计件工序
-                { "UpdateTIMEZONE",Command_UpdateTIMEZONE},//DATA UPDATE TIMEZONE TZID=%d\tTIME=%s
+                { "UpdateTIMEZONE",Command_UpdateTIMEZONE},//DATA UPDATE TIMEZONE TZID={0}\tTIME={1}
                 { "DeleteTIMEZONEAll",Command_DeleteTIMEZONEAll},//DATA DELETE TIMEZONE
-                { "DeleteTIMEZONE",Command_DeleteTIMEZONE},//DATA DELETE TIMEZONE TZID=%d
+                { "DeleteTIMEZONE",Command_DeleteTIMEZONE},//DATA DELETE TIMEZONE TZID={0}
                 { Command_AC_UNLOCK,Command_AC_UNLOCK},//AC_UNLOCK 
                 { Command_AC_UNALARM,Command_AC_UNALARM},//AC_UNALARM
                 { "GetFile",Command_GetFile},//GetFile SourceFilePath
