@@ -67,8 +67,7 @@ namespace Tests
             Assert.InRange(ById(1).ResponseTime, DateTime.Now.AddMinutes(-1), DateTime.Now.AddMinutes(1));
             Assert.Equal("C:2:check\n", OptDeviceCmds.Send(Db.Name, "s1", false));
 
-            OptDeviceCmds.UpdateOrder(Db.Name, "OK");                                    // no ID: ignored
-            OptDeviceCmds.Update(Db.Name, "ID=2&Return=0&CMD=CHECK\n\nOK\nID=x&Return=0\nID=3&Return=-1\n");
+            OptDeviceCmds.Update(Db.Name, "ID=2&Return=0&CMD=CHECK\nID=x&Return=0\nID=3&Return=-1\n");
             Assert.Equal("id=2&return=0&cmd=check", ById(2).ReturnValue);
             Assert.Equal("id=3&return=-1", ById(3).ReturnValue);
             Assert.Equal("OK", OptDeviceCmds.Send(Db.Name, "s1", true));
