@@ -200,7 +200,8 @@ namespace AccessControls
                             " Where [Clock_ID] = " + clockId;
 
             // Update when a Clocks row with this Clock_ID exists, else insert.
-            if (BSDemo.GlobalCls.T11.AscurrencyF(T11.DLookup("Clocks", "Clock_ID", "Clock_ID=" + clockId)) > 0)
+            decimal storedClockId = T11.AscurrencyF(T11.DLookup("Clocks", "Clock_ID", "Clock_ID=" + clockId));
+            if (storedClockId > 0)
             {
                 if (BSDemo.GlobalCls.T11.Exec_S(sql2))
                 {
@@ -218,7 +219,7 @@ namespace AccessControls
             {
                 // The condition is already known to be not above zero here, so sql1 is the
                 // statement executed.
-                if (T11.Exec_S(T11.IIf(T11.AscurrencyF(T11.DLookup("Clocks", "Clock_ID", "Clock_ID=" + clockId)) > 0, sql2, sql1)))
+                if (T11.Exec_S(T11.IIf(storedClockId > 0, sql2, sql1)))
                 {
                     MessageBox.Show("done");
                     this.Dispose();
