@@ -180,11 +180,11 @@ namespace SelsaVio.DBProcess
 
             try
             {
-                if (SqliteHelper.Exec_S_Access(dbname, sqlNoparam.ToString()) == 0) return 0;
+                if (SqliteHelper.Exec_S_Access(dbname, sqlNoparam) == 0) return 0;
             }catch(Exception ex)
             {
                 CommonClass.CommonClass.ConsoleWrite(sqlNoparam);
-                CommonClass.CommonClass.ConsoleWrite("error:" + ex.Message.ToString());
+                CommonClass.CommonClass.ConsoleWrite("error:" + ex.Message);
             }
 
             TPush_record slog =new TPush_record();
@@ -242,7 +242,7 @@ namespace SelsaVio.DBProcess
                 return RecordCount;
             }catch(Exception ex)
             {
-                CommonClass.CommonClass.ConsoleWrite("error:" + ex.Message.ToString());
+                CommonClass.CommonClass.ConsoleWrite("error:" + ex.Message);
                 return 0;
             }
            
@@ -378,7 +378,7 @@ namespace SelsaVio.DBProcess
             catch (Exception ex)
             {
 
-                CommonClass.CommonClass.ConsoleWrite("error:" + ex.Message.ToString());
+                CommonClass.CommonClass.ConsoleWrite("error:" + ex.Message);
                 return "";
             }
         }
@@ -406,7 +406,7 @@ namespace SelsaVio.DBProcess
             {
                 if (string.IsNullOrEmpty(datarecord)) continue;
 
-                attlog = CreateAttlog(attlog, datarecord.ToString(), machineSN);
+                attlog = CreateAttlog(attlog, datarecord, machineSN);
                 if (attlog.DeviceID != "0")
                 {
 

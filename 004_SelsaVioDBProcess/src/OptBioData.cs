@@ -189,7 +189,7 @@ namespace SelsaVio.DBProcess
 
             catch (Exception ex)
             {
-                CommonClass.CommonClass.ConsoleWrite("error:" + ex.Message.ToString());
+                CommonClass.CommonClass.ConsoleWrite("error:" + ex.Message);
             }
             {
                 return 0;

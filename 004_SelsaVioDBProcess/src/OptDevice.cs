@@ -232,7 +232,7 @@ namespace SelsaVio.DBProcess
             catch (Exception ex)
             {
                 CommonClass.CommonClass.ConsoleWrite("error:" + sSql.ToString());
-                CommonClass.CommonClass.ConsoleWrite("error:" + ex.Message.ToString());
+                CommonClass.CommonClass.ConsoleWrite("error:" + ex.Message);
             }
             return iRet;
         }
@@ -356,7 +356,7 @@ namespace SelsaVio.DBProcess
             }
             try
             {
-                SqliteHelper.Exec_S_Access(dbname, mSql.ToString());
+                SqliteHelper.Exec_S_Access(dbname, mSql);
             }
             catch 
             {

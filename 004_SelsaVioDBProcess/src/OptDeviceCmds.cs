@@ -54,14 +54,12 @@ namespace SelsaVio.DBProcess
                     SqliteHelper.SqlAccessSqlDatetime(dbname, dCmd.ResponseTime),
                     CommonClass.T11.QuotedStr(dCmd.ReturnValue));
 
-                int RawsffectedByHost = 0;
-                RawsffectedByHost = SqliteHelper.Exec_S_Access(dbname, strSql);
-                return RawsffectedByHost;
+                return SqliteHelper.Exec_S_Access(dbname, strSql);
             }
             catch (System.Exception ex)
             {
                 // Failures are written to the console and swallowed; the caller only sees 0.
-                CommonClass.CommonClass.ConsoleWrite("error:" + ex.Message.ToString());
+                CommonClass.CommonClass.ConsoleWrite("error:" + ex.Message);
             }
             return 0;
         }

@@ -143,14 +143,11 @@ namespace SelsaVio.DBProcess
                   SQL = SQL.Replace("@TmpStr", CommonClass.T11.QuotedStr(face.TmpStr));
                   SQL = SQL.Replace("@Version", CommonClass.T11.QuotedStr(face.Version));
                  SQL = SQL.Replace("@Reserved", CommonClass.T11.IntAsStrF(face.Reserved));
-                  int ret=0;      
-
-                  ret = SqliteHelper.Exec_S_Access(dbname,SQL);
-                 return ret;
+                  return SqliteHelper.Exec_S_Access(dbname,SQL);
              }
              catch (Exception e)
              {
-                  CommonClass.CommonClass.ConsoleWrite("error:" + e.Message.ToString());
+                  CommonClass.CommonClass.ConsoleWrite("error:" + e.Message);
              }
 
       

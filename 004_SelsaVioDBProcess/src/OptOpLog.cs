@@ -158,13 +158,11 @@ namespace SelsaVio.DBProcess
                     CommonClass.T11.QuotedStr(oplog.Obj4),
                     CommonClass.T11.QuotedStr(oplog.DeviceID));
 
-                int RawsffectedByHost = 0;
-                RawsffectedByHost = SqliteHelper.Exec_S_Access(dbname, strSql);
-                return RawsffectedByHost;
+                return SqliteHelper.Exec_S_Access(dbname, strSql);
             }
             catch (System.Exception ex)
             {
-                CommonClass.CommonClass.ConsoleWrite("error:" + ex.Message.ToString());
+                CommonClass.CommonClass.ConsoleWrite("error:" + ex.Message);
             }
             return 0;
         }

@@ -45,13 +45,11 @@ namespace SelsaVio.DBProcess
                 SQL = SQL.Replace("@Grp", CommonClass.T11.QuotedStr(user.Grp));
                 SQL = SQL.Replace("@TZ", CommonClass.T11.QuotedStr(user.TZ));
 
-                int ret = 0;
-                ret = SqliteHelper.Exec_S_Access(dbname, SQL);
-                return ret;
+                return SqliteHelper.Exec_S_Access(dbname, SQL);
             }
             catch (Exception e)
             {
-                CommonClass.CommonClass.ConsoleWrite("error:" + e.Message.ToString());
+                CommonClass.CommonClass.ConsoleWrite("error:" + e.Message);
             }
 
             

@@ -42,7 +42,7 @@ namespace SelsaVio.DBProcess
             }
             catch (Exception e)
             {
-                CommonClass.CommonClass.ConsoleWrite("error:" + e.Message.ToString());
+                CommonClass.CommonClass.ConsoleWrite("error:" + e.Message);
             }
         }
         /// <summary>

@@ -382,7 +382,7 @@ namespace SelsaVio.DBProcess
             }
             catch (Exception ex)
             {
-                CommonClass.CommonClass.ConsoleWrite("error:" + ex.Message.ToString());
+                CommonClass.CommonClass.ConsoleWrite("error:" + ex.Message);
             }
 
         }
@@ -720,19 +720,15 @@ namespace SelsaVio.DBProcess
         public static int Exec_S(string dbname, string SQLstr)
         {
             checkIfDBSQLExist(dbname);
-            StringBuilder sb1 = new StringBuilder();
-            sb1.Append(SQLstr);
-            return SqliteHelper.ExecuteNonQuery(dbname, ConnString(dbname), sb1.ToString());
+            return SqliteHelper.ExecuteNonQuery(dbname, ConnString(dbname), SQLstr);
 
         }
         public static DataTable GetData(string dbname,string query)
         {
             string connectionString = GetConnectionString(dbname);
-            bool Isaccesss = false;
             DBData CurDBRec = GetDBRec(dbname);
-            Isaccesss = CurDBRec.ISAccess;
             DataTable dt = new DataTable();
-            if (!(Isaccesss))
+            if (!CurDBRec.ISAccess)
             {
                 if (CurDBRec.dbtype == DBConnType.SQLServer)
                 {
@@ -971,7 +967,7 @@ namespace SelsaVio.DBProcess
                         catch (Exception E)
                         {
 
-                            CommonClass.T11.AddToLog("fixallAccessControlDevices:" + listOfDBs[j].DBName + ":" + E.Message.ToString(), 0);
+                            CommonClass.T11.AddToLog("fixallAccessControlDevices:" + listOfDBs[j].DBName + ":" + E.Message, 0);
                         }
                         checkIfDBSQLExist(listOfDBs[j].DBName);
                     }
@@ -1437,7 +1433,7 @@ namespace SelsaVio.DBProcess
             try
             { dbConn.Open(); }
             catch (Exception E)
-            { CommonClass.T11.AddToLog(E.Message.ToString(), 0); }
+            { CommonClass.T11.AddToLog(E.Message, 0); }
             return dbConn;
         }
         public static bool createserverDBOnlyADMSTables(string dbname)

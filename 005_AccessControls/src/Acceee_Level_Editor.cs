@@ -40,7 +40,7 @@ public partial class Acceee_Level_Editor : Form
     }
     private void btnCancel_Click(object sender, EventArgs e)
     {
-        (this as Form).Dispose();
+        this.Dispose();
     }
 
     private void btn_Add_Schedule_Click(object sender, EventArgs e)
@@ -93,7 +93,7 @@ public partial class Acceee_Level_Editor : Form
         if (GlobalCls.T11.Exec_S(GlobalCls.T11.IIf((GlobalCls.T11.AscurrencyF(GlobalCls.T11.DLookup("ACess_Level", "Access_Level_ID", "Access_Level_ID=" + STR_Access_Level_ID)) > 0), S_UPDATE, S_INSERT)))
         {
             MessageBox.Show("done");
-            (this as Form).Dispose();
+            this.Dispose();
         }
         else
         {

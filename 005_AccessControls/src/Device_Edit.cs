@@ -125,7 +125,6 @@ namespace AccessControls
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
-            string Clock_Name = (txt_Clock_Name.Text);
             string Clock_ID = (txt_Clock_ID.Text);
             string _parentid = "0";
             string clock_settings = "";
