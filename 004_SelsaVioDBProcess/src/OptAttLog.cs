@@ -256,24 +256,24 @@ namespace SelsaVio.DBProcess
             attLog.DeviceID = "0";
             try
             {
-                string[] infors = attlog.Split('\t');
-                attLog.PIN = infors[0];
-                attLog.AttTime = Convert.ToDateTime(infors[1]);
-                attLog.Status = infors[2];
-                attLog.Verify = infors[3];
+                string[] fields = attlog.Split('\t');
+                attLog.PIN = fields[0];
+                attLog.AttTime = Convert.ToDateTime(fields[1]);
+                attLog.Status = fields[2];
+                attLog.Verify = fields[3];
                 attLog.DeviceID = machineSN;
                 try
                 {
-                    attLog.WorkCode = infors[4];
+                    attLog.WorkCode = fields[4];
                 }
                 catch
                 {
                     attLog.WorkCode = "0";
                 }
-                if (infors.Length > 8)
+                if (fields.Length > 8)
                 {
                     int temp = 0;
-                    bool issuccess = int.TryParse(infors[7], out temp);
+                    bool issuccess = int.TryParse(fields[7], out temp);
                 }
             }
             catch
@@ -389,8 +389,8 @@ namespace SelsaVio.DBProcess
             //create File
             if (!System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly().Location) + "\\Temp\\"))
                 System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly().Location) + "\\Temp\\");
-            string longintF = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly().Location) + "\\Temp\\" + CommonClass.CommonClass.DateTimeLongInt(System.DateTime.Now).ToString() + ".txt"; 
-            System.IO.File.AppendAllText(longintF, "");
+            string sqlFile = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly().Location) + "\\Temp\\" + CommonClass.CommonClass.DateTimeLongInt(System.DateTime.Now).ToString() + ".txt"; 
+            System.IO.File.AppendAllText(sqlFile, "");
 
             
 
@@ -411,13 +411,13 @@ namespace SelsaVio.DBProcess
                 {
 
                     sqlTotalProcess = Add_(dbname, attlogID, LastAcID, DEVID, slog, attlog);
-                    System.IO.File.AppendAllText(longintF, string.Format("{0}{1}", sqlTotalProcess, System.Environment.NewLine));
+                    System.IO.File.AppendAllText(sqlFile, string.Format("{0}{1}", sqlTotalProcess, System.Environment.NewLine));
 
                     attlogID = attlogID + 1;
                     LastAcID = LastAcID + 1;
                 }
             }     
-            string sqlall = System.IO.File.ReadAllText(longintF);
+            string sqlall = System.IO.File.ReadAllText(sqlFile);
             SqliteHelper.Exec_S_Access(dbname, sqlall);
             Application.DoEvents();
         }

@@ -49,17 +49,17 @@ namespace SelsaVio.DBProcess
         public static List<Face> Get(string dbname, List<string> keys,string method)
         {
             StringBuilder strSql = new StringBuilder();
-            string strin_value = JoinInts(keys);
+            string inList = JoinInts(keys);
 
             strSql.Append("select * ");
             strSql.Append("  from Face ");
             if (method == "ID")
             {
-                strSql.Append(string.Format("  where ID in ({0}) ", strin_value));
+                strSql.Append(string.Format("  where ID in ({0}) ", inList));
             }
             else if (method=="PIN")
             {
-                strSql.Append(string.Format("  where "+SqliteHelper.GetIntSQLFun(dbname,"PIN") +"  in ({0}) ", strin_value));            
+                strSql.Append(string.Format("  where "+SqliteHelper.GetIntSQLFun(dbname,"PIN") +"  in ({0}) ", inList));            
             }
             List<Face> list_face = new List<Face>();
 

@@ -62,11 +62,11 @@ namespace SelsaVio.DBProcess
         {
             StringBuilder strSql = new StringBuilder();
             List<SQLiteParameter> parameters = new List<SQLiteParameter>();
-            string strin_value = InParams(keys, parameters);
+            string inList = InParams(keys, parameters);
 
             strSql.Append("select *  ");
             strSql.Append("  from SMS ");
-            strSql.Append(string.Format("  where ID in ({0}) ", strin_value));
+            strSql.Append(string.Format("  where ID in ({0}) ", inList));
 
             List<SMS> list_sms = new List<SMS>();
             using (SQLiteDataReader reader = SqliteHelper.ExecuteReader(dbname, strSql.ToString(), parameters.ToArray()))

@@ -135,11 +135,11 @@ namespace SelsaVio.DBProcess
         public static List<UserInfo> Get(string dbname, List<string> pins)
         {
             StringBuilder strSql = new StringBuilder();
-            string strin_value = JoinInts(pins);
+            string inList = JoinInts(pins);
 
             strSql.Append("select * ");
             strSql.Append("  from UserInfo ");
-            strSql.Append(string.Format("  where " + SqliteHelper.GetIntSQLFun(dbname, "PIN") + " in ({0}) ", strin_value));
+            strSql.Append(string.Format("  where " + SqliteHelper.GetIntSQLFun(dbname, "PIN") + " in ({0}) ", inList));
 
             List<UserInfo> list_user = new List<UserInfo>();
 

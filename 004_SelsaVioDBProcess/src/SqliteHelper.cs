@@ -324,19 +324,19 @@ namespace SelsaVio.DBProcess
             object Retvalue = 0;
             if (FieldType=="FtString")
             {
-                int Lastchaindex = Result.Length - 1;
+                int lastCharIndex = Result.Length - 1;
                 int newval=0;
-                if (int.TryParse(Result[Lastchaindex].ToString(),out newval))
+                if (int.TryParse(Result[lastCharIndex].ToString(),out newval))
                 {
-                    if (Result[Lastchaindex].ToString() == "9")
+                    if (Result[lastCharIndex].ToString() == "9")
                     {
                         Result = Result.Replace("9", "1");
                         Result += "0";
                     }
                     else
                     {
-                        string newch = Strings.Chr(Asc_(Result[Lastchaindex]) + 1).ToString();
-                        Result = Result.Replace(Result[Lastchaindex].ToString(), newch);
+                        string newch = Strings.Chr(Asc_(Result[lastCharIndex]) + 1).ToString();
+                        Result = Result.Replace(Result[lastCharIndex].ToString(), newch);
                     }
 
                 }
@@ -961,8 +961,8 @@ namespace SelsaVio.DBProcess
                         try
                         {
                             String dbname = listOfDBs[j].DBName;
-                            int Emp_Id = listOfDBs[j].DBID;
-                            checkclockSerials(dbname, Emp_Id.ToString()); 
+                            int dbId = listOfDBs[j].DBID;
+                            checkclockSerials(dbname, dbId.ToString()); 
                         }
                         catch (Exception E)
                         {
@@ -1134,9 +1134,9 @@ namespace SelsaVio.DBProcess
 
 
 
-        static public void checkclockSerials(String dbname,String Emp_Id)
+        static public void checkclockSerials(String dbname,String dbId)
         {
-            String sql1 = "delete from [Device]   where  [DBID] = " + CommonClass.T11.IntAsStrF(Emp_Id) + ";";
+            String sql1 = "delete from [Device]   where  [DBID] = " + CommonClass.T11.IntAsStrF(dbId) + ";";
            String LocationIdentifiers="";
             String tmpConn;
             String strConn;
@@ -1152,7 +1152,7 @@ namespace SelsaVio.DBProcess
                 for (int j = 0; j < clocklist.Count; ++j)
                 {
                     sql1 = "Insert Into [Device](  [ID] ,[DBID],[DevName] ,[GroupName] , [Is_Active] ,[Is_Group] , [Parent_ID],DevIP,[TimeZone],[TransFlag],DevSN)  Values ("+
-                           (j+1).ToString()+" , " + Emp_Id+", " + CommonClass.T11.QuotedStr(clocklist[j].DBName) + ", " + CommonClass.T11.QuotedStr("") + " ,"
+                           (j+1).ToString()+" , " + dbId+", " + CommonClass.T11.QuotedStr(clocklist[j].DBName) + ", " + CommonClass.T11.QuotedStr("") + " ,"
                          + CommonClass.T11.IIf(true, "-1", "0") + ","
                            + CommonClass.T11.IIf(false, "-1", "0") + ", 1,"
 
@@ -1178,7 +1178,7 @@ namespace SelsaVio.DBProcess
                 for (int j = 0; j < clocklist.Count; ++j)
                 {
                     sql1 = "Insert Into [Device](  [ID] ,[DBID],[DevName] ,[GroupName] , [Is_Active] ,[Is_Group] , [Parent_ID],DevIP,[TimeZone],[TransFlag],DevSN)  Values (" +
-                          (j + 1).ToString() + " , " + Emp_Id + ", " + CommonClass.T11.QuotedStr(clocklist[j].DBName) + ", " + CommonClass.T11.QuotedStr("") + " ,"
+                          (j + 1).ToString() + " , " + dbId + ", " + CommonClass.T11.QuotedStr(clocklist[j].DBName) + ", " + CommonClass.T11.QuotedStr("") + " ,"
                            + CommonClass.T11.IIf(true, "-1", "0") + ","
                            + CommonClass.T11.IIf(false, "-1", "0") + ", 1,"
 
@@ -1207,7 +1207,7 @@ namespace SelsaVio.DBProcess
                     for (int j = 0; j < clocklist.Count; ++j)
                     {
                         sql1 = "Insert Into [Device](  [ID] ,[DBID],[DevName] ,[GroupName] , [Is_Active] ,[Is_Group] , [Parent_ID],DevIP,[TimeZone],[TransFlag],DevSN)  Values (" +
-                              (j + 1).ToString() + " , " + Emp_Id + ", " + CommonClass.T11.QuotedStr(clocklist[j].DBName) + ", " + CommonClass.T11.QuotedStr("") + " ,"
+                              (j + 1).ToString() + " , " + dbId + ", " + CommonClass.T11.QuotedStr(clocklist[j].DBName) + ", " + CommonClass.T11.QuotedStr("") + " ,"
                                + CommonClass.T11.IIf(true, "-1", "0") + ","
                                + CommonClass.T11.IIf(false, "-1", "0") + ", 1,"
 
@@ -1234,7 +1234,7 @@ namespace SelsaVio.DBProcess
                         for (int j = 0; j < clocklist.Count; ++j)
                         {
                             sql1 = "Insert Into [Device](  [ID] ,[DBID],[DevName] ,[GroupName] , [Is_Active] ,[Is_Group] , [Parent_ID],DevIP,[TimeZone],[TransFlag],DevSN)  Values (" +
-                                  (j + 1).ToString() + " , " + Emp_Id + ", " + CommonClass.T11.QuotedStr(clocklist[j].DBName) + ", " + CommonClass.T11.QuotedStr("") + " ,"
+                                  (j + 1).ToString() + " , " + dbId + ", " + CommonClass.T11.QuotedStr(clocklist[j].DBName) + ", " + CommonClass.T11.QuotedStr("") + " ,"
                                    + CommonClass.T11.IIf(true, "-1", "0") + ","
                                    + CommonClass.T11.IIf(false, "-1", "0") + ", 1,"
 
@@ -1260,7 +1260,7 @@ namespace SelsaVio.DBProcess
                             for (int j = 0; j < DList.Count; ++j)
                             {
                                 sql1 = "Insert Into [Device](  [ID] ,[DBID],[DevName] ,[GroupName] , [Is_Active] ,[Is_Group] , [Parent_ID],DevIP,[TimeZone],[TransFlag],DevSN)  Values (" +
-                                      (j + 1).ToString() + " , " + Emp_Id + ", " + CommonClass.T11.QuotedStr(DList[j].DevName) + ", " + CommonClass.T11.QuotedStr("") + " ,"
+                                      (j + 1).ToString() + " , " + dbId + ", " + CommonClass.T11.QuotedStr(DList[j].DevName) + ", " + CommonClass.T11.QuotedStr("") + " ,"
                                        + CommonClass.T11.IIf(true, "-1", "0") + ","
                                        + CommonClass.T11.IIf(false, "-1", "0") + ", 1,"
 
@@ -1278,8 +1278,8 @@ namespace SelsaVio.DBProcess
                     }
                 }
             }
-            String sqlss = "Update [DBList]  Set    [Remark]=" + CommonClass.T11.QuotedStr(LocationIdentifiers) + " where  DBID=" + CommonClass.T11.currAsStrF(Emp_Id);
-            SqliteHelper.Excute_SQL("", sqlss);
+            String sql = "Update [DBList]  Set    [Remark]=" + CommonClass.T11.QuotedStr(LocationIdentifiers) + " where  DBID=" + CommonClass.T11.currAsStrF(dbId);
+            SqliteHelper.Excute_SQL("", sql);
 
 
 
@@ -2052,10 +2052,10 @@ namespace SelsaVio.DBProcess
             try
             {
                 List<Face> curList = OptFace.Get(dbname);
-                foreach(Face tdet in curList)
+                foreach(Face face in curList)
                     
                 {
-                    OptFace.AddAccess(dbname, tdet);
+                    OptFace.AddAccess(dbname, face);
 
                 }
             }
@@ -2066,10 +2066,10 @@ namespace SelsaVio.DBProcess
             try
             {
                 List<FPVer10> curList = OptFPVer10.Get(dbname);
-                foreach (FPVer10 tdet in curList)
+                foreach (FPVer10 fp in curList)
 
                 {
-                    OptFPVer10.AddAccess(dbname, tdet);
+                    OptFPVer10.AddAccess(dbname, fp);
 
                 }
             }
@@ -2079,10 +2079,10 @@ namespace SelsaVio.DBProcess
             try
             {
                 List<FPVer9> curList = OptFPVer9.Get(dbname);
-                foreach (FPVer9 tdet in curList)
+                foreach (FPVer9 fp in curList)
 
                 {
-                    OptFPVer9.AddAccess(dbname, tdet);
+                    OptFPVer9.AddAccess(dbname, fp);
 
                 }
             }
@@ -2092,10 +2092,10 @@ namespace SelsaVio.DBProcess
             try
             {
                 List<UserInfo> curList = OptUserInfo.Get(dbname);
-                foreach (UserInfo tdet in curList)
+                foreach (UserInfo user in curList)
 
                 {
-                    OptUserInfo.AddAccess(dbname, tdet);
+                    OptUserInfo.AddAccess(dbname, user);
 
                 }
             }

@@ -145,27 +145,28 @@ namespace AccessControls
                 }
             }
 
-            string[] sss = new string[9];
-            sss[0] = Clock_ID; //Clock id
-            sss[1] = Terminal_ID;//TerminalID
-            sss[2] = txt_IPAdress.Text;
-            sss[3] = (txtPort.Text);
-            sss[4] = (BSDemo.GlobalCls.listDataSelectedValue(cmb_deviceType));
-            sss[5] = (txt_ConnectionMode.Text);
+            string[] settingFields = new string[9];
+            settingFields[0] = Clock_ID; //Clock id
+            settingFields[1] = Terminal_ID;//TerminalID
+            settingFields[2] = txt_IPAdress.Text;
+            settingFields[3] = (txtPort.Text);
+            settingFields[4] = (BSDemo.GlobalCls.listDataSelectedValue(cmb_deviceType));
+            settingFields[5] = (txt_ConnectionMode.Text);
             // If neither button is checked, element 6 stays null.
             if (rbMaster.Checked == true)
             {
-                sss[6] = "1:Master";
+                settingFields[6] = "1:Master";
             }
             if (rbSlave.Checked == true)
             {
-                sss[6] = "0:Slave";
+                settingFields[6] = "0:Slave";
             }
-            sss[7] = (_parentid);
-            sss[8] = (txt_Clock_Name.Text);
+            settingFields[7] = (_parentid);
+            settingFields[8] = (txt_Clock_Name.Text);
             // Settings are built from the IDs written to the row, after a new Clock_ID is assigned
-            // above. The element order of sss matches the list columns read in the constructor.
-            BSDemo.GlobalCls.getConnection(2, ref clock_settings, sss);
+            // above. The element order of settingFields matches the list columns read in the
+            // constructor.
+            BSDemo.GlobalCls.getConnection(2, ref clock_settings, settingFields);
 
             // A failed TryParse leaves 0, so blank or non-numeric fields are written as 0.
             long parentId;
