@@ -16,6 +16,7 @@ using Microsoft.VisualBasic;
 using System.Data.Odbc;
 using System.Drawing;
 using System.Drawing.Imaging;
+using CommonClass;
 namespace SelsaVio.DBProcess
 {
     /// <summary>
@@ -518,7 +519,7 @@ namespace SelsaVio.DBProcess
                 catch (Exception e)
                 {
 
-                    CommonClass.T11.AddToLog("Excute_SQL ole:" + e.Message + ":" + tmpsql + ":" + SQL, 0);
+                    CommonClass.T11.AddToLog("Excute_SQL ole:" + e.Message + ":" + tmpsql + ":" + SQL, INFO_TYPE._information);
 
                     CommonClass.T11.ErrorException = e.Message;
                     cmd.Dispose();
@@ -573,7 +574,7 @@ namespace SelsaVio.DBProcess
                 }
                 catch (Exception e)
                 {
-                    CommonClass.T11.AddToLog("Excute_SQL ole:" + e.Message + ":" + SQL, 0);
+                    CommonClass.T11.AddToLog("Excute_SQL ole:" + e.Message + ":" + SQL, INFO_TYPE._information);
                     CommonClass.T11.ErrorException = e.Message;
                     cmd.Dispose();
                     conn.Close();
@@ -628,7 +629,7 @@ namespace SelsaVio.DBProcess
                 }
                 catch (Exception e)
                 {
-                    CommonClass.T11.AddToLog("Excute_SQL ole:" + e.Message + ":" + SQL, 0);
+                    CommonClass.T11.AddToLog("Excute_SQL ole:" + e.Message + ":" + SQL, INFO_TYPE._information);
                     CommonClass.T11.ErrorException = e.Message;
                     cmd.Dispose();
                     conn.Close();
@@ -856,7 +857,7 @@ namespace SelsaVio.DBProcess
             }
             catch (Exception ex)
             {
-                CommonClass.T11.AddToLog(ex.Message, 0);
+                CommonClass.T11.AddToLog(ex.Message, INFO_TYPE._information);
             }
         }
 
@@ -967,7 +968,7 @@ namespace SelsaVio.DBProcess
                         catch (Exception E)
                         {
 
-                            CommonClass.T11.AddToLog("fixallAccessControlDevices:" + listOfDBs[j].DBName + ":" + E.Message, 0);
+                            CommonClass.T11.AddToLog("fixallAccessControlDevices:" + listOfDBs[j].DBName + ":" + E.Message, INFO_TYPE._information);
                         }
                         checkIfDBSQLExist(listOfDBs[j].DBName);
                     }
@@ -1084,7 +1085,7 @@ namespace SelsaVio.DBProcess
                 int dbid = CommonClass.T11.AsIntegerF( SqliteHelper.DLookup("", "Device", "DBID", "[DevSN]=" + CommonClass.T11.QuotedStr(DevSerial.Trim())));
 
                 dbname = CommonClass.T11.AsstringF(SqliteHelper.DLookup("", "DBList", "DBName", "[DBID]=" + dbid.ToString()));
-                CommonClass.T11.AddToLog("GetdDirectSerialDBNameLimited:dbname "+dbname, 0);
+                CommonClass.T11.AddToLog("GetdDirectSerialDBNameLimited:dbname "+dbname, INFO_TYPE._information);
             }
             catch
             {
@@ -1289,7 +1290,7 @@ namespace SelsaVio.DBProcess
 
         static public DBData GetDevSerialDBRec(string DevSerial, string commands)
         {
-            CommonClass.T11.AddToLog("GetDevSerialDBRec:" + DevSerial, 0);
+            CommonClass.T11.AddToLog("GetDevSerialDBRec:" + DevSerial, INFO_TYPE._information);
             DBData ret = new DBData();
             ret.DBName = "";
             ret.DBID = 0;
@@ -1297,7 +1298,7 @@ namespace SelsaVio.DBProcess
   
             if (CommonClass.CommonClass.serverRec.ISSerialLimited||CommonClass.CommonClass.serverRec.ISKeyAccess)
             {
-                CommonClass.T11.AddToLog("GetDevSerialDBRec:ISSerialLimited", 0);
+                CommonClass.T11.AddToLog("GetDevSerialDBRec:ISSerialLimited", INFO_TYPE._information);
                 String dbname = "";
 
                 String   strConn = GetConnectionStringFromDefaultINI(ref dbname);
@@ -1308,7 +1309,7 @@ namespace SelsaVio.DBProcess
             }
             else if (CommonClass.CommonClass.serverRec.ISClockLimited)
             {
-                CommonClass.T11.AddToLog("GetDevSerialDBRec:ISClockLimited", 0);
+                CommonClass.T11.AddToLog("GetDevSerialDBRec:ISClockLimited", INFO_TYPE._information);
                 String dbname = "";
 
                 String strConn = GetConnectionStringFromDefaultINI(ref dbname);
@@ -1320,7 +1321,7 @@ namespace SelsaVio.DBProcess
 
             else if (!CommonClass.CommonClass.gConnRec.Iservermode)
             {
-                CommonClass.T11.AddToLog("GetDevSerialDBRec:Iservermode1", 0);
+                CommonClass.T11.AddToLog("GetDevSerialDBRec:Iservermode1", INFO_TYPE._information);
                 String dbname = "";
 
                 String strConn = GetConnectionStringFromDefaultINI(ref dbname);
@@ -1330,7 +1331,7 @@ namespace SelsaVio.DBProcess
             }
             else
             {
-                CommonClass.T11.AddToLog("GetDevSerialDBRec:Iservermode2", 0);
+                CommonClass.T11.AddToLog("GetDevSerialDBRec:Iservermode2", INFO_TYPE._information);
        
 
                 try
@@ -1380,7 +1381,7 @@ namespace SelsaVio.DBProcess
                 {
 
                 }
-                CommonClass.T11.AddToLog("GetDevSerialDBRec:Iservermode5", 0);
+                CommonClass.T11.AddToLog("GetDevSerialDBRec:Iservermode5", INFO_TYPE._information);
                 String dbname1 = "";
                 GetdDirectSerialDBNameLimited(DevSerial, ref dbname1);
                 if (dbname1 == null) dbname1 = "";
@@ -1392,7 +1393,7 @@ namespace SelsaVio.DBProcess
                 if (AddUnkonowSerialToDefaultDB(DevSerial, commands))
                 
                 {
-                    CommonClass.T11.AddToLog("GetDevSerialDBRec:Iservermode3", 0);
+                    CommonClass.T11.AddToLog("GetDevSerialDBRec:Iservermode3", INFO_TYPE._information);
                  
                     return GetDBRec(GetDefaultDBSelectedName());
 
@@ -1400,7 +1401,7 @@ namespace SelsaVio.DBProcess
                 else
                 {
                     AddUnkonowSerial(DevSerial, commands);
-                    CommonClass.T11.AddToLog("GetDevSerialDBRec:Iservermode4", 0);
+                    CommonClass.T11.AddToLog("GetDevSerialDBRec:Iservermode4", INFO_TYPE._information);
                     return ret;
 
 
@@ -1419,7 +1420,7 @@ namespace SelsaVio.DBProcess
                 }
                 catch(Exception E)
                 {
-                    CommonClass.T11.AddToLog(E.Message, 0);
+                    CommonClass.T11.AddToLog(E.Message, INFO_TYPE._information);
                 }
             }
         }
@@ -1433,7 +1434,7 @@ namespace SelsaVio.DBProcess
             try
             { dbConn.Open(); }
             catch (Exception E)
-            { CommonClass.T11.AddToLog(E.Message, 0); }
+            { CommonClass.T11.AddToLog(E.Message, INFO_TYPE._information); }
             return dbConn;
         }
         public static bool createserverDBOnlyADMSTables(string dbname)
@@ -1636,14 +1637,14 @@ namespace SelsaVio.DBProcess
 
         public static String GetConnectionStringFromDefaultINI(ref string dbName)
         {
-            CommonClass.T11.AddToLog("GetConnectionStringFromDefaultINI:" + CommonClass.T11.Defaultinipath, 0);
+            CommonClass.T11.AddToLog("GetConnectionStringFromDefaultINI:" + CommonClass.T11.Defaultinipath, INFO_TYPE._information);
             string SQL_ConnectionString = "";
             try
             {
                 dbName = IniFileHelper.ReadValue("DBconnection", "DBName", CommonClass.T11.Defaultinipath, "");
                 dbName = Path.GetFileNameWithoutExtension(dbName);
 
-                CommonClass.T11.AddToLog("GetConnectionStringFromDefaultINI:dbName " + dbName, 0);
+                CommonClass.T11.AddToLog("GetConnectionStringFromDefaultINI:dbName " + dbName, INFO_TYPE._information);
             }
             catch
             { }
@@ -1653,7 +1654,7 @@ namespace SelsaVio.DBProcess
             if (CommonClass.CommonClass.gConnRec.ISAccess)
                 SQL_ConnectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;data source=" + IniFileHelper.ReadValue("DBconnection", "DBName", CommonClass.T11.Defaultinipath, "") +
                 ";Jet OLEDB:Database Password=" + CommonClass.CommonClass.AccessPassword + ";";
-            CommonClass.T11.AddToLog("GetConnectionStringFromDefaultINI:connection string loaded", 0);
+            CommonClass.T11.AddToLog("GetConnectionStringFromDefaultINI:connection string loaded", INFO_TYPE._information);
             return SQL_ConnectionString;
         }
 
@@ -1864,19 +1865,19 @@ namespace SelsaVio.DBProcess
         }
         public static string GetCurrentDBName(string DevSerial, string commands)
         {
-            CommonClass.T11.AddToLog("GetCurrentDBName", 0);
+            CommonClass.T11.AddToLog("GetCurrentDBName", INFO_TYPE._information);
             if (CommonClass.CommonClass.serverRec.IsStanaloneServer)
             {
 
                 string DBName = GetDevSerialDBRec(DevSerial, commands).DBName;
                 if (DBName == null) DBName = "";
-                CommonClass.T11.AddToLog("GetCurrentDBName:"+DBName, 0);
+                CommonClass.T11.AddToLog("GetCurrentDBName:"+DBName, INFO_TYPE._information);
                 
                 return DBName;
             }
             else
             {
-                CommonClass.T11.AddToLog("GetCurrentDBName:  non", 0);
+                CommonClass.T11.AddToLog("GetCurrentDBName:  non", INFO_TYPE._information);
                 return ""; 
             }
 
@@ -1901,7 +1902,7 @@ namespace SelsaVio.DBProcess
             }
             catch (Exception e)
             {
-                CommonClass.T11.AddToLog("FillDatasetOneTable:" + e.Message + ":" + SQL, 0);
+                CommonClass.T11.AddToLog("FillDatasetOneTable:" + e.Message + ":" + SQL, INFO_TYPE._information);
                 return null;
             }
         }
@@ -1939,7 +1940,7 @@ namespace SelsaVio.DBProcess
             }
             catch (Exception e)
             {
-                CommonClass.T11.AddToLog("FillDatasetOneTable:" + e.Message + ":" + SQL, 0);
+                CommonClass.T11.AddToLog("FillDatasetOneTable:" + e.Message + ":" + SQL, INFO_TYPE._information);
                 return null;
             }
         }
@@ -1976,7 +1977,7 @@ namespace SelsaVio.DBProcess
             }
             catch (Exception e)
             {
-                CommonClass.T11.AddToLog("FillDatasetOneTable:" + e.Message + " db:" + SQL, 0);
+                CommonClass.T11.AddToLog("FillDatasetOneTable:" + e.Message + " db:" + SQL, INFO_TYPE._information);
                 return null;
             }
         }
@@ -2020,7 +2021,7 @@ namespace SelsaVio.DBProcess
             }
             catch (Exception Ex)
             {
-                CommonClass.T11.AddToLog(Ex.Message, 0);
+                CommonClass.T11.AddToLog(Ex.Message, INFO_TYPE._information);
                 return null;
             }
 
