@@ -127,7 +127,7 @@ namespace SelsaVio.DBProcess
         /// </summary>
         public static int Add(string dbname, BioData fp)
         {
-            int iTmp = SqliteHelper.Exec_S_Access(dbname, "delete from [BioData] where ( [PIN]= " + T11.QuotedStr(T11.AsstringF(fp.PIN)) + ") and( [Index] =" + T11.QuotedStr(T11.AsstringF(fp.Index)) + ")and([type]=" + T11.QuotedStr(T11.AsstringF(fp.Type)) + ")");
+            SqliteHelper.Exec_S_Access(dbname, "delete from [BioData] where ( [PIN]= " + T11.QuotedStr(T11.AsstringF(fp.PIN)) + ") and( [Index] =" + T11.QuotedStr(T11.AsstringF(fp.Index)) + ")and([type]=" + T11.QuotedStr(T11.AsstringF(fp.Type)) + ")");
             AddAccess(dbname, fp);
 
             StringBuilder sbSql = new StringBuilder();
