@@ -235,7 +235,7 @@ namespace SelsaVio.DBProcess
                     {
                         int LastAcID = CommonClass.T11.AsIntegerF(SqliteHelper.GetNextID(dbname, "Emp_ACTrans", "Trans_id", "trans_date=" + DbDate.ToString()));
 
-                        string strSQLInsert2 = "Insert Into \r\n                        [Emp_ACTrans]([Emp_id] , [Trans_date] , [Trans_id] , [TransTime] , [Check_in] ,\r\n                      [Check_out] , [Posted] , [OverLap] , [ManualEdit] , [deviceId] , \r\n                 [Permission] , [Dur_id] ) Values (" + Emp_id + "," + DbDate + "," + LastAcID + "," + DbTime + "," + InStatus + " ," + OutStatus + " ,0,0 ,0 ," + slog.DeviceID.ToString() + " ,  0 ,0);";
+                        string strSQLInsert2 = "Insert Into \r\n                        [Emp_ACTrans]([Emp_id] , [Trans_date] , [Trans_id] , [TransTime] , [Check_in] ,\r\n                      [Check_out] , [Posted] , [OverLap] , [ManualEdit] , [deviceId] , \r\n                 [Permission] , [Dur_id] ) Values (" + Emp_id + "," + DbDate + "," + LastAcID + "," + DbTime + "," + InStatus + " ," + OutStatus + " ,0,0 ,0 ," + slog.DeviceID + " ,  0 ,0);";
                         SqliteHelper.Exec_S_Access(dbname, strSQLInsert2);
                     }
                 }
@@ -369,7 +369,7 @@ namespace SelsaVio.DBProcess
                     else if (slog.Status == "1" | slog.Status == "5" | slog.Status == "2") OutStatus = "1";
                     else OutStatus = "1";
                     String[] sql2 = {"Insert Into  [Emp_ACTrans]([Emp_id] , [Trans_date] , [Trans_id] , [TransTime] , [Check_in] , [Check_out] , [Posted] , [OverLap] , [ManualEdit] , [deviceId] ,  [Permission] , [Dur_id] ) Values (" , Emp_id , "," ,DbDate.ToString(),"," , LastAcID.ToString(),"," ,
-                        DbTime.ToString() ,  "," , InStatus ," ," , OutStatus , " ,0,0 ,0 ," ,slog.DeviceID.ToString(),
+                        DbTime.ToString() ,  "," , InStatus ," ," , OutStatus , " ,0,0 ,0 ," ,slog.DeviceID,
                         " ,  0 ,0);"};
                     sqlTotal = sqlTotal + Environment.NewLine + string.Concat(sql2);
                 }

@@ -226,12 +226,12 @@ namespace SelsaVio.DBProcess
                 sSql = sSql.Replace("@Realtime", T11.QuotedStr(device.Realtime));
                 sSql = sSql.Replace("@VendorName", T11.QuotedStr(device.VendorName));
                 iRet = SqliteHelper.Exec_S_Access(dbname, sSql);
-                CommonClass.CommonClass.ConsoleWrite("error:" + sSql.ToString());
+                CommonClass.CommonClass.ConsoleWrite("error:" + sSql);
             }
 
             catch (Exception ex)
             {
-                CommonClass.CommonClass.ConsoleWrite("error:" + sSql.ToString());
+                CommonClass.CommonClass.ConsoleWrite("error:" + sSql);
                 CommonClass.CommonClass.ConsoleWrite("error:" + ex.Message);
             }
             return iRet;
@@ -405,7 +405,7 @@ namespace SelsaVio.DBProcess
         public static int ClearAll(string dbname)
         {
             string sbSql = "delete from Device";
-            return SqliteHelper.Exec_S_Access(dbname, sbSql.ToString());
+            return SqliteHelper.Exec_S_Access(dbname, sbSql);
         }
 
     }

@@ -169,7 +169,7 @@ namespace SelsaVio.DBProcess
 					};
             List<DeviceCmds> listLogs = new List<DeviceCmds>();
             string sql = CommonClass.CommonClass.GetSQLFromSQLlite(strSql, parameters);
-            DataTable dt = SqliteHelper.OpenRecordSet(dbname, sql.ToString());
+            DataTable dt = SqliteHelper.OpenRecordSet(dbname, sql);
             if (dt != null)
             {
                 DeviceCmds log;
@@ -264,7 +264,7 @@ namespace SelsaVio.DBProcess
             }
 
             // With no valid entries, the script passed on is empty.
-            return SqliteHelper.Exec_S_Access(dbname, strSql.ToString());
+            return SqliteHelper.Exec_S_Access(dbname, strSql);
         }
 
         private static bool IsIDList(string ids)

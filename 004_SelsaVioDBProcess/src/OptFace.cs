@@ -187,7 +187,7 @@ namespace SelsaVio.DBProcess
         public static int ClearAll(string dbname)
         {
             string strSql = "delete from Face";
-            return  SqliteHelper.Exec_S_Access(dbname, strSql.ToString());
+            return  SqliteHelper.Exec_S_Access(dbname, strSql);
         }
         #endregion
     }

@@ -274,7 +274,7 @@ namespace SelsaVio.DBProcess
         public static int ClearAll(string dbname)
         {
             string strSql = "delete from UserInfo";
-            return SqliteHelper.Exec_S_Access(dbname, strSql.ToString());
+            return SqliteHelper.Exec_S_Access(dbname, strSql);
         }
 
         private static string JoinInts(List<string> values)

@@ -160,7 +160,7 @@ namespace SelsaVio.DBProcess
         public static int ClearAll(string dbname)
         {
             string strSql = "delete from Workcode";
-            return SqliteHelper.ExecuteNonQuery(dbname, strSql.ToString());
+            return SqliteHelper.ExecuteNonQuery(dbname, strSql);
         }
         #endregion
     }
